@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using BRITETO.EntLib.Ports;
+using BRITETO.Printer;
+using PrinterStandIn;
+using Xunit;
+
+[Collection("GlobalDevBriteto")]
+public class KeyProtocolTests : IDisposable
+{
+    private readonly StandInPrinter standIn;
+    private readonly BasePrinter printer;
+    private readonly PrinterGDS gds;
+    private readonly Command_Key key;
+    private string tip = "";
+
+    public KeyProtocolTests()
+    {
+        standIn = new StandInPrinter(0, "R42P", "ESC", Path.GetTempFileName());
+        int port = standIn.Start();
+        printer = PrinterUtility.CreatePrinterObject("R42P");
+        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", port));
+        gds = new PrinterGDS(printer);
+        key = new Command_Key(printer);
+    }
+
+    public void Dispose()
+    {
+        printer.ClosePort();
+        standIn.Stop();
+    }
+
+    [Fact]
+    public void NumericKeyWrite_IsReadBack()
+    {
+        string value = "";
+        printer.OpenPort();
+        Assert.True(GlobalDevBriteto.SetComBaudRate(GlobalConstVar.CV_NumKey_Int32, "115200", printer, gds, key, ref tip));
+        Assert.True(GlobalDevBriteto.GetComBaudRate(GlobalConstVar.CV_NumKey_Int32, ref value, printer, gds, key, ref tip));
+        Assert.Equal("115200", value);
+    }
+
+    [Fact]
+    public void ParameterBlock_WrittenIsReadBack_WrongChecksumIsRefused()
+    {
+        byte[] block = new byte[256];
+        string msg = "";
+        bool ok = false, close = false;
+        GlobalDevBriteto.GetDataFromDev_CmdHex12Hex62(printer, ref block, ref msg, ref ok, ref close);
+        Assert.True(ok);
+        block[20] = 7;
+        GlobalDevBriteto.SetDataToDev_CmdHex12Hex63(printer, ref block, ref msg);
+
+        byte[] read = new byte[256];
+        GlobalDevBriteto.GetDataFromDev_CmdHex12Hex62(printer, ref read, ref msg, ref ok, ref close);
+        Assert.True(ok);
+        Assert.Equal(block, read);
+
+        standIn.ParamBlock[21] ^= 1;
+        read = new byte[256];
+        GlobalDevBriteto.GetDataFromDev_CmdHex12Hex62(printer, ref read, ref msg, ref ok, ref close);
+        Assert.False(ok);
+        Assert.True(close);
+        Assert.Equal(GlobalLang_ResourceMine.CheckCodeMismatched, msg);
+    }
+
+    [Fact]
+    public void BritetoMachineCode_SetIsReadBack()
+    {
+        string code = "";
+        printer.OpenPort();
+        Assert.True(GlobalDevBriteto.SetBritetoMachineCode("A4100001", 8, printer, gds, key, ref tip, true));
+        Assert.True(GlobalDevBriteto.GetBritetoMachineCode(ref code, printer, gds, key, ref tip, true));
+        Assert.Equal("A4100001", code);
+    }
+
+    [Fact]
+    public void HeadLength_ThroughTheCommandLibraryCallbacks()
+    {
+        decimal length = 0;
+        string msg = "";
+        standIn.Counters[20] = 80000;
+        GlobalDevBriteto.DoCreate();
+        GlobalDevBriteto.MY_SetPrinter(printer);
+        GlobalCmdsVar.Cmds_SetPrinterBasName("R42P");
+        GlobalCmdsVar.Cmds_DoAfterInitPara_SetPermission();
+        try
+        {
+            Assert.True(GlobalDevBriteto.GetHeadLength(ref length, ref msg, "", ""));
+            Assert.Equal(9.98m, length);
+            Assert.False(printer.IsPortOpen);
+        }
+        finally
+        {
+            GlobalCmdsVar.Cmds_SetPrinterBasName("");
+            GlobalCmdsVar.Cmds_DoAfterInitPara_SetPermission();
+        }
+    }
+}
