@@ -13,4 +13,3 @@ namespace BRITETO.MyInterface { internal class NamespacePlaceholder { } }
 namespace BRITETO.Printer.FTN { internal class NamespacePlaceholder { } }
 namespace BRITETO.Printer.FuncClass { internal class NamespacePlaceholder { } }
 namespace BRITETO.Printer.Res { internal class NamespacePlaceholder { } }
-namespace BRITETO.Utility { internal class NamespacePlaceholder { } }

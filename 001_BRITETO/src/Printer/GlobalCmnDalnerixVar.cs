@@ -21,7 +21,12 @@ namespace BRITETO.Printer
         /// Debug menu hooks. The library has no such windows; the main program sets these to open
         /// its own, and until then they do nothing.
         /// </summary>
-        public static Action<BasePrinter> ShowFrmCommands = delegate { };
+        public static void ShowFrmCommands(BasePrinter tmpfPrinter)
+        {
+            BRITETO.Utility.FormCommands tmpvFrm = new BRITETO.Utility.FormCommands();
+            tmpvFrm.SetPrinter(tmpfPrinter);
+            tmpvFrm.ShowDialog();
+        }
         public static Action<BasePrinter> ShowFrmTestMain = delegate { };
 
         /// <summary>

@@ -1,0 +1,93 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using BRITETO.EntLib.Ports;
+using BRITETO.Printer;
+using BRITETO.Printer.Settings;
+using PrinterStandIn;
+using Xunit;
+
+public class DownloadTests : IDisposable
+{
+    private readonly StandInPrinter standIn;
+    private readonly BasePrinter printer;
+
+    public DownloadTests()
+    {
+        standIn = new StandInPrinter(0, "TP582", "ESC", Path.GetTempFileName());
+        int port = standIn.Start();
+        printer = PrinterUtility.CreatePrinterObject("TP582");
+        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", port));
+    }
+
+    public void Dispose()
+    {
+        printer.ClosePort();
+        standIn.Stop();
+    }
+
+    [Fact]
+    public void DfuOtaPackets_EveryPacketAcknowledged()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllBytes(file, Enumerable.Range(0, 2500).Select(i => (byte)(i * 13)).ToArray());
+        int packets = 0, counted = -1;
+        DownloadNoticeEventType last = DownloadNoticeEventType.Error;
+        printer.DownloadNotice += (s, e) =>
+        {
+            last = e.EventType;
+            if (e.EventType == DownloadNoticeEventType.CountPackets) counted = e.TotalPackageCount;
+            if (e.EventType == DownloadNoticeEventType.CompleteOnePacket) packets++;
+        };
+
+        Assert.True(printer.BritetoDown_Dfu_WithDoOtaInPacket(file));
+        Assert.Equal(DownloadNoticeEventType.CompleteDownload, last);
+        Assert.True(counted > 1);
+        Assert.Equal(counted, packets);
+        Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
+    }
+
+    [Fact]
+    public void Codepage_WrittenValueIsReadBack()
+    {
+        string tip = "", codepage = "";
+        PrinterGDS gds = new PrinterGDS(printer);
+        Command_Key keys = new Command_Key(printer);
+
+        Assert.True(GlobalDevBriteto.SetCodepage(GlobalConstVar.CV_NumKey_Int08, "25", printer, gds, keys, ref tip, true, true, false));
+        Assert.True(GlobalDevBriteto.GetCodepage(GlobalConstVar.CV_NumKey_Int08, ref codepage, printer, gds, keys, ref tip, true));
+        Assert.Equal("25", codepage);
+    }
+
+    private class ImagesDialog : FormManageImages
+    {
+        public bool StoreAndPrintFirst(BasePrinter p, Bitmap picture)
+        {
+            SetPrinter(p, false, BasePrinter.ESC_PROTOCOL);
+            M_Images.Add(ToMonochrome(picture));
+            return Action_Download() && Action_Print(1);
+        }
+    }
+
+    [Fact]
+    public void NvImage_StoredAsColumnsAndPrinted()
+    {
+        // 10 x 5 dots, transparent but for two black dots: 2 bytes wide, one 8-dot unit high.
+        Bitmap picture = new Bitmap(10, 5);
+        picture.SetPixel(0, 0, Color.Black);
+        picture.SetPixel(9, 4, Color.Black);
+
+        Assert.True(new ImagesDialog().StoreAndPrintFirst(printer, picture));
+        for (int i = 0; i < 50 && standIn.PrintedNvImages.Count == 0; i++) Thread.Sleep(100);
+        Assert.Equal(new[] { 1 }, standIn.PrintedNvImages);
+        StandInPrinter.NvImage stored = Assert.Single(standIn.NvImages);
+        Assert.Equal(2, stored.X);
+        Assert.Equal(1, stored.Y);
+        byte[] expected = new byte[16];
+        expected[0] = 0x80;
+        expected[9] = 0x08;
+        Assert.Equal(expected, stored.Data);
+    }
+}
