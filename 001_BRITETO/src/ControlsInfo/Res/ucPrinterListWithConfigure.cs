@@ -71,14 +71,14 @@ namespace BRITETO.ControlsInfo.Res
             lblPrinter = NewLabel("Printer");
             lstPrinter = new ComboBox();
             lstPrinter.DropDownStyle = ComboBoxStyle.DropDownList;
-            lstPrinter.Width = 380;
+            lstPrinter.Width = 280;
             btnDelete = NewButton("Delete", btnDelete_Click);
             btnConnectTest = NewButton("Connect test", btnConnectTest_Click);
             btnConnectTest.Width = 100;
 
             cmbModel = new ComboBox();
             cmbModel.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbModel.Width = 120;
+            cmbModel.Width = 110;
             foreach (string tmpvModel in Standard.SupportPrinterList)
             {
                 if (!string.IsNullOrEmpty(tmpvModel)) cmbModel.Items.Add(tmpvModel);
@@ -86,11 +86,11 @@ namespace BRITETO.ControlsInfo.Res
             if (cmbModel.Items.Count > 0) cmbModel.SelectedIndex = 0;
             cmbPortType = new ComboBox();
             cmbPortType.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbPortType.Width = 70;
+            cmbPortType.Width = 65;
             cmbPortType.Items.AddRange(new object[] { "TCPIP", "COM", "LPT", "USB" });
             lblSetting1 = NewLabel("");
             cmbSetting1 = new ComboBox();
-            cmbSetting1.Width = 120;
+            cmbSetting1.Width = 130;
             lblSetting2 = NewLabel("");
             cmbSetting2 = new ComboBox();
             cmbSetting2.Width = 70;
@@ -98,11 +98,11 @@ namespace BRITETO.ControlsInfo.Res
             cmbPortType.SelectedIndexChanged += cmbPortType_SelectedIndexChanged;
             cmbPortType.SelectedIndex = 0;
 
-            FlowLayoutPanel pnlAdd = NewRow(cmbModel, cmbPortType, lblSetting1, cmbSetting1, lblSetting2, cmbSetting2, btnAdd);
-            FlowLayoutPanel pnlList = NewRow(lblPrinter, lstPrinter, btnDelete, btnConnectTest);
-            Controls.Add(pnlAdd);
-            Controls.Add(pnlList);
-            Size = new Size(650, 64);
+            // Docked rows stack from the last added at the top.
+            Controls.Add(NewRow(lblSetting2, cmbSetting2, btnAdd, btnConnectTest));
+            Controls.Add(NewRow(cmbModel, cmbPortType, lblSetting1, cmbSetting1));
+            Controls.Add(NewRow(lblPrinter, lstPrinter, btnDelete));
+            Size = new Size(436, 100);
 
             // Its own binding context fills the list at once, so Text and SelectedValue are valid
             // before the control is placed on a form.
