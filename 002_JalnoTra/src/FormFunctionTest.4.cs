@@ -341,7 +341,7 @@ namespace JalnoTra
                         // machine, a COM port, and exactly the HM-A300S model.
                         if (System.IO.File.Exists(@"C:\xx20190807083000__20201110_142501.txt")
                             && printer.PortType == "COM"
-                            && @",HM-A300S,".Contains(@"," + strPrinterName + @","))
+                            && @",HM-A300S,".Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_001;
                             t_Data_GetStateIsY = true;
@@ -350,7 +350,7 @@ namespace JalnoTra
                     #region
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.FTN_FirmwareUpdateType_001_WithDoOtaInPacket__01_COM.Contains(@"," + strPrinterName + @",")
+                        if (GlobalConst.FTN_FirmwareUpdateType_001_WithDoOtaInPacket__01_COM.Contains(strPrinterName)
                             && printer.PortType == "COM")
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_001;
@@ -359,7 +359,7 @@ namespace JalnoTra
                     }
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_YModemUSB.Contains(@"," + strPrinterName + @",")
+                        if (GlobalConst.DFU_YModemUSB.Contains(strPrinterName)
                             && printer.PortType == "USB")
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_001;
@@ -370,7 +370,7 @@ namespace JalnoTra
                     #region
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_YModemCOM.Contains(@"," + strPrinterName + @",")
+                        if (GlobalConst.DFU_YModemCOM.Contains(strPrinterName)
                             && printer.PortType == "COM")
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_002;
@@ -381,7 +381,7 @@ namespace JalnoTra
                     #region
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.IsbtnGeneralDL.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.IsbtnGeneralDL.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_003;
                             t_Data_GetStateIsY = true;
@@ -391,7 +391,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_004
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_HT100Mode.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.DFU_HT100Mode.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_004;
                             t_Data_GetStateIsY = true;
@@ -402,7 +402,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_005
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_MPT725.Contains(@"," + strPrinterName + @",")
+                        if (GlobalConst.DFU_MPT725.Contains(strPrinterName)
                             && printer.PortType == "COM")
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_005;
@@ -414,7 +414,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_006
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_YModem.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.DFU_YModem.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_006;
                             t_Data_GetStateIsY = true;
@@ -425,7 +425,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_007
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_Command_NoCall.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.DFU_Command_NoCall.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_007;
                             t_Data_GetStateIsY = true;
@@ -436,7 +436,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_008
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.DFU_Command.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.DFU_Command.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_008;
                             t_Data_GetStateIsY = true;
@@ -447,7 +447,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_009
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.PPTII_Serial.Contains(@"," + strPrinterName + @",") && printer.PortType == "LPT")
+                        if (GlobalConst.PPTII_Serial.Contains(strPrinterName) && printer.PortType == "LPT")
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_009;
                             t_Data_GetStateIsY = true;
@@ -458,7 +458,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_101
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.UpdateFirmwareDfuBin.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.UpdateFirmwareDfuBin.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_101;
                             t_Data_GetStateIsY = true;
@@ -469,7 +469,7 @@ namespace JalnoTra
                     #region GlobalConstVar.FirmwareUpdateType_012
                     if (t_Data_GetStateIsY == false)
                     {
-                        if (GlobalConst.UpdateFirmwareBin.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.UpdateFirmwareBin.Contains(strPrinterName))
                         {
                             t_Data_int1 = GlobalConstVar.FirmwareUpdateType_012;
                             t_Data_GetStateIsY = true;
@@ -502,7 +502,7 @@ namespace JalnoTra
                         BRITETO.Printer.Settings.FormDFUUpdata t_Data_frmDFU1 = new BRITETO.Printer.Settings.FormDFUUpdata(printer);
                         // Models in YivDFUMox2 get the packet OTA file type. Every other type 001
                         // model gets the YModem one.
-                        if (GlobalConst.YivDFUMox2.Contains(@"," + strPrinterName + @","))
+                        if (GlobalConst.YivDFUMox2.Contains(strPrinterName))
                         {
                             t_Data_frmDFU1.FileType = GlobalConstVar.CV_DownFileType_Dfu_WithDoOtaInPacket;
                         }
@@ -689,15 +689,15 @@ namespace JalnoTra
                 // What happens on an error depends on the model. DFU_YModemUSB models get the
                 // exception message, and TP_Serial models get FormDFU with bSendCMD off as a
                 // second path. For any other model the error is dropped without notice.
-                if (GlobalConst.DFU_YModemUSB.Contains(@"," + strPrinterName + @","))
+                if (GlobalConst.DFU_YModemUSB.Contains(strPrinterName))
                 {
                     MessageBox.Show(ex.Message);
                 }
-                else if (GlobalConst.DFU_YModemUSB.Contains(@"," + strPrinterName + @","))
+                else if (GlobalConst.DFU_YModemUSB.Contains(strPrinterName))
                 {
                     MessageBox.Show(ex.Message);
                 }
-                else if (GlobalConst.TP_Serial.Contains(@"," + strPrinterName + @","))
+                else if (GlobalConst.TP_Serial.Contains(strPrinterName))
                 {
                     FormDFU mf = new FormDFU(printer);
                     mf.bSendCMD = false;

@@ -172,6 +172,7 @@ namespace JalnoTra
             // 
             this.mitemCfgSet.Name = "mitemCfgSet";
             resources.ApplyResources(this.mitemCfgSet, "mitemCfgSet");
+            this.mitemCfgSet.Click += new System.EventHandler(this.mitemCfgSet_Click);
             // 
             // helpToolStripMenuItem
             // 

@@ -97,6 +97,7 @@ namespace PrinterStandIn
             if (Parameters.TryGetValue(name, out value)) return value;
             if (ByteParameters.Contains(name)) return "0";
             if (name == "update_method") return "DFU";
+            if (name == "wifi_version") return FirmwareVersion;
             return "";
         }
 
@@ -131,11 +132,11 @@ namespace PrinterStandIn
                 {
                     byte[] ssid = KeyText(net[0]);
                     if (ssid.Length == 0) continue;
-                    Ascii(list, "[SSID]:");
+                    WriteText(list, "[SSID]:");
                     list.Write(ssid, 0, ssid.Length);
-                    Ascii(list, " [AUTH]:" + KeyBytes(net[1], 1)[0] + " [RSSI]:" + (net[0] == KeyStaSsid ? -40 : -60) + "\n");
+                    WriteText(list, " [AUTH]:" + KeyBytes(net[1], 1)[0] + " [RSSI]:" + (net[0] == KeyStaSsid ? -40 : -60) + "\n");
                 }
-                if (list.Length == 0) Ascii(list, "[SSID]:" + ModelName + " [AUTH]:0 [RSSI]:-40\n");
+                if (list.Length == 0) WriteText(list, "[SSID]:" + ModelName + " [AUTH]:0 [RSSI]:-40\n");
                 list.WriteTo(reply);
                 reply.WriteByte(0);
             }
@@ -213,7 +214,7 @@ namespace PrinterStandIn
             return end < 0 ? value : value.Take(end).ToArray();
         }
 
-        private static void Ascii(Stream s, string text)
+        private static void WriteText(Stream s, string text)
         {
             byte[] b = Encoding.UTF8.GetBytes(text);
             s.Write(b, 0, b.Length);

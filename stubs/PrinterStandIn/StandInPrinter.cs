@@ -49,6 +49,7 @@ namespace PrinterStandIn
         private readonly object sync = new object();
         private TcpListener listener;
         private int connections;
+        private int busy;
 
         public StandInPrinter(int port, string modelName, string protocol, string logFile)
         {
@@ -117,9 +118,31 @@ namespace PrinterStandIn
                 {
                     return;
                 }
+                WaitIdle();
                 int id = Interlocked.Increment(ref connections);
                 lock (clients) clients.Add(s);
                 new Thread(() => Serve(s, id)) { IsBackground = true }.Start();
+            }
+        }
+
+        /// <summary>
+        /// A new connection is served only once what the earlier ones sent is handled (at most
+        /// about half a second), so a write on one connection and a read on the next keep order.
+        /// </summary>
+        private void WaitIdle()
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                bool idle = Volatile.Read(ref busy) == 0;
+                lock (clients)
+                {
+                    foreach (Socket c in clients)
+                    {
+                        try { idle = idle && c.Available == 0; } catch (ObjectDisposedException) { }
+                    }
+                }
+                if (idle) return;
+                Thread.Sleep(5);
             }
         }
 
@@ -134,19 +157,27 @@ namespace PrinterStandIn
                 int n;
                 while ((n = s.Receive(chunk)) > 0)
                 {
-                    lock (sync)
+                    Interlocked.Increment(ref busy);
+                    try
                     {
-                        using (FileStream f = new FileStream(LogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                        lock (sync)
                         {
-                            f.Write(chunk, 0, n);
+                            using (FileStream f = new FileStream(LogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                            {
+                                f.Write(chunk, 0, n);
+                            }
                         }
+                        if (len + n > pending.Length) Array.Resize(ref pending, Math.Max(pending.Length * 2, len + n));
+                        Buffer.BlockCopy(chunk, 0, pending, len, n);
+                        len += n;
+                        int used = Dispatch(pending, len, s, id);
+                        Buffer.BlockCopy(pending, used, pending, 0, len - used);
+                        len -= used;
                     }
-                    if (len + n > pending.Length) Array.Resize(ref pending, Math.Max(pending.Length * 2, len + n));
-                    Buffer.BlockCopy(chunk, 0, pending, len, n);
-                    len += n;
-                    int used = Dispatch(pending, len, s, id);
-                    Buffer.BlockCopy(pending, used, pending, 0, len - used);
-                    len -= used;
+                    finally
+                    {
+                        Interlocked.Decrement(ref busy);
+                    }
                 }
             }
             catch (SocketException) { }
