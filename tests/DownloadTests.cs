@@ -9,6 +9,7 @@ using BRITETO.Printer.Settings;
 using PrinterStandIn;
 using Xunit;
 
+[Collection("GlobalDevBriteto")]
 public class DownloadTests : IDisposable
 {
     private readonly StandInPrinter standIn;
