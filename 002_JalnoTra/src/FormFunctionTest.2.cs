@@ -1473,7 +1473,7 @@ namespace JalnoTra
             }
             finally
             {
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
+                GlobalUtilityVar.TempLog(printer?.ReadTimeout.ToString());
                 // The parameter-setting button leaves the printer port and currentPort open after
                 // its dialog. Every other button closes both and turns off asynchronous receive,
                 // so the next click starts from a closed port.

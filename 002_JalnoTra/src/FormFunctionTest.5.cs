@@ -104,7 +104,7 @@ namespace JalnoTra
             {
                 // Logged again after the override, so the log shows the timeout before and after
                 // the non-TCPIP change.
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
+                GlobalUtilityVar.TempLog(printer?.ReadTimeout.ToString());
                 if (printer!=null)
                 {
                     if (printer.IsPortOpen)

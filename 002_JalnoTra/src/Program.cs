@@ -25,6 +25,8 @@ namespace JalnoTra
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception no handler caught is reported like the handlers' own (Mono would quit).
+            Application.ThreadException += (s, e) => CurrentProvider.ExceptionHandler.ProcessException(null, e.Exception);
 
             if (args.Length > 0 && Array.IndexOf(new string[] { "-Factory", "-RAD", "-DQA", "-Technical", "-Dealer" }, args[0]) >= 0)
             {

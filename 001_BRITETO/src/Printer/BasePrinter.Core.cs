@@ -86,7 +86,7 @@ namespace BRITETO.Printer
         public bool IsPortOpen { get { return currentPort != null && currentPort.IsOpen; } }
         public bool SupportBidi { get { return currentPort != null && currentPort.SupportBidi; } }
         public string PortType { get { return currentPort == null ? "" : currentPort.PortType; } }
-        public int ReadTimeout { get { return currentPort.ReadTimeout; } set { currentPort.ReadTimeout = value; } }
+        public int ReadTimeout { get { return currentPort == null ? 0 : currentPort.ReadTimeout; } set { if (currentPort != null) currentPort.ReadTimeout = value; } }
 
         /// <summary>
         /// True when the port is open or can be opened now (a trial open that is closed again).
@@ -371,18 +371,15 @@ namespace BRITETO.Printer
         /// <summary>
         /// The command language the printer runs (0 ESC, 1 TSPL, 2 STAR, 3 CPCL, 4 ZPL) as it
         /// reports it; without a valid answer (or a link) the current iWhichProtocol is returned.
+        /// A closed port is opened and left open for the command that follows (the main window's
+        /// front learn writes on it); the caller closes it.
         /// </summary>
         public int QueryProtocol()
         {
             int result = iWhichProtocol;
-            bool opened = false;
             try
             {
-                if (!IsPortOpen)
-                {
-                    OpenPort();
-                    opened = true;
-                }
+                OpenPort();
                 byte[] buf = new byte[1];
                 ReadOldData();
                 if (WriteData(CmdCheckProtocol, CmdCheckProtocol.Length) && ReadData(ref buf, 0, 1) == 1 && buf[0] <= 4)
@@ -392,10 +389,6 @@ namespace BRITETO.Printer
             }
             catch (Exception)
             {
-            }
-            finally
-            {
-                if (opened) ClosePort();
             }
             return result;
         }

@@ -1113,6 +1113,7 @@ namespace BRITETO.PrinterSetting
 			// tabcA
 			// 
 			resources.ApplyResources(this.tabcA, "tabcA");
+			this.tabcA.ImageList = new ImageList();// Mono: a tab page's ImageKey needs its tab control's ImageList
 			this.tabcA.Controls.Add(this.tabpUserParaA);
 			this.tabcA.Controls.Add(this.tabpUserParaB);
 			this.tabcA.Name = "tabcA";
@@ -1204,6 +1205,7 @@ namespace BRITETO.PrinterSetting
 			// tabControl1
 			// 
 			resources.ApplyResources(this.tabControl1, "tabControl1");
+			this.tabControl1.ImageList = new ImageList();
 			this.tabControl1.Controls.Add(this.tabpUserParaA_2);
 			this.tabControl1.Controls.Add(this.tabpUserParaB_2);
 			this.tabControl1.Controls.Add(this.tabpUserParaC_2);

@@ -248,6 +248,7 @@ namespace BRITETO.PrinterSetting
             // tabcA
             // 
             resources.ApplyResources(this.tabcA, "tabcA");
+            this.tabcA.ImageList = new System.Windows.Forms.ImageList();// Mono: a tab page's ImageKey needs its tab control's ImageList
             this.tabcA.Controls.Add(this.tabpA);
             this.tabcA.Controls.Add(this.tabpFactoryParaB);
             this.tabcA.Name = "tabcA";

@@ -258,10 +258,17 @@ namespace BRITETO.PrinterSetting
             //12 63 自己关闭端口，所以放在最后
             if (tmpfFail == "" && M_BtChanged)
             {
-                GlobalDevBriteto.SetDataToDev_CmdHex12Hex63(printer, ref M_BtData, ref tmpfTip);
-                if (tmpfTip != GlobalLang_ResourceMine.SettingsSuccess)
+                try
                 {
-                    tmpfFail = tmpfTip;
+                    GlobalDevBriteto.SetDataToDev_CmdHex12Hex63(printer, ref M_BtData, ref tmpfTip);
+                    if (tmpfTip != GlobalLang_ResourceMine.SettingsSuccess)
+                    {
+                        tmpfFail = tmpfTip;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    tmpfFail = ex.Message;
                 }
             }
             if (tmpfFail == "")

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BRITETO.EntLib.Ports;
 using BRITETO.EntLib.Ports.DeviceInfo;
 using BRITETO.Printer;
+using BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.ControlsInfo.Res
 {
@@ -68,12 +69,12 @@ namespace BRITETO.ControlsInfo.Res
                 dtPrinters.Clear();
             }
 
-            lblPrinter = NewLabel("Printer");
+            lblPrinter = NewLabel(ResourceMine.Printer);
             lstPrinter = new ComboBox();
             lstPrinter.DropDownStyle = ComboBoxStyle.DropDownList;
             lstPrinter.Width = 280;
-            btnDelete = NewButton("Delete", btnDelete_Click);
-            btnConnectTest = NewButton("Connect test", btnConnectTest_Click);
+            btnDelete = NewButton(ResourceMine.Delete, btnDelete_Click);
+            btnConnectTest = NewButton(ResourceMine.ConnectTest, btnConnectTest_Click);
             btnConnectTest.Width = 100;
 
             cmbModel = new ComboBox();
@@ -94,7 +95,7 @@ namespace BRITETO.ControlsInfo.Res
             lblSetting2 = NewLabel("");
             cmbSetting2 = new ComboBox();
             cmbSetting2.Width = 70;
-            btnAdd = NewButton("Add", btnAdd_Click);
+            btnAdd = NewButton(ResourceMine.Add, btnAdd_Click);
             cmbPortType.SelectedIndexChanged += cmbPortType_SelectedIndexChanged;
             cmbPortType.SelectedIndex = 0;
 
@@ -216,7 +217,7 @@ namespace BRITETO.ControlsInfo.Res
         private void Act_SelectionChanged()
         {
             BritetoParaChanged = true;
-            btnDelete.Enabled = SelectedPrinter();
+            btnDelete.Enabled = btnConnectTest.Enabled = SelectedPrinter();
             if (PrinterListChanged != null) PrinterListChanged(this, EventArgs.Empty);
         }
 
@@ -236,20 +237,20 @@ namespace BRITETO.ControlsInfo.Res
             if (tmpvType == "TCPIP")
             {
                 lblSetting1.Text = GlobalLangVar.SLang_All_00010029_11;
-                lblSetting2.Text = "Port";
+                lblSetting2.Text = ResourceMine.Port;
                 cmbSetting2.Text = "9100";
             }
             else if (tmpvType == "COM")
             {
                 lblSetting1.Text = GlobalLangVar.SLang_All_00210190_11;
-                lblSetting2.Text = "Baud rate";
+                lblSetting2.Text = ResourceMine.BaudRate;
                 cmbSetting1.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
                 cmbSetting2.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
                 cmbSetting2.Text = "9600";
             }
             else
             {
-                lblSetting1.Text = (tmpvType == "LPT") ? "Device path" : "Device name";
+                lblSetting1.Text = (tmpvType == "LPT") ? ResourceMine.DevicePath : ResourceMine.DeviceName;
             }
         }
 

@@ -57,6 +57,14 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string WaitForRestaring => S();
         public static string WIFIModeEmp => S();
         public static string WIFINameEmp => S();
+        public static string Printer => S();
+        public static string Delete => S();
+        public static string ConnectTest => S();
+        public static string Add => S();
+        public static string Port => S();
+        public static string BaudRate => S();
+        public static string DevicePath => S();
+        public static string DeviceName => S();
     }
 }
 

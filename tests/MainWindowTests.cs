@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BRITETO.ControlsInfo.Res;
+using BRITETO.Printer;
+using JalnoTra;
+using PrinterStandIn;
+using Xunit;
+
+/// <summary>
+/// The main window built and shown as Program does it, with a TP80B stand-in in the printer list.
+/// </summary>
+[Collection("GlobalDevBriteto")]
+public class MainWindowTests : IDisposable
+{
+    private readonly string log = Path.GetTempFileName();
+    private readonly StandInPrinter standIn;
+    private readonly int port;
+    private FormFunctionTest form;
+
+    public MainWindowTests()
+    {
+        standIn = new StandInPrinter(0, "TP80B", "ESC", log);
+        port = standIn.Start();
+        GlobalDevBriteto.DoCreate();
+        Open();
+    }
+
+    private bool loadFailed;
+
+    private void Open()
+    {
+        // Under Mono, Load's walk of the running processes throws when one of them ends meanwhile
+        // (the program's ThreadException handler reports it): that start is tried again.
+        ThreadExceptionEventHandler failed = delegate { loadFailed = true; };
+        Application.ThreadException += failed;
+        try
+        {
+            for (int i = 0; i < 10 && (form == null || form.IsDisposed || loadFailed); i++)
+            {
+                if (form != null) form.Dispose();
+                loadFailed = false;
+                form = new FormFunctionTest(new string[0]);
+                form.Show();
+            }
+        }
+        finally { Application.ThreadException -= failed; }
+    }
+
+    public void Dispose()
+    {
+        form.Dispose();
+        standIn.Stop();
+        File.Delete(log);
+    }
+
+    private T Get<T>(string tmpfName)
+    {
+        return (T)typeof(FormFunctionTest).GetField(tmpfName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    private void SelectStandIn()
+    {
+        // Picked from the list as a user does (Mono's list has no text yet while it selects a
+        // first row by itself).
+        ucPrinterListWithConfigure list = GlobalDevBriteto.MY_ucPrinterListWithConfigure1;
+        list.LstPrinter_SelectedIndexChanged_Flag = false;
+        list.dtPrinters.Rows.Add("t1", "TP80B", "TCPIP", "127.0.0.1:" + port);
+        list.lstPrinter.SelectedIndex = -1;
+        list.LstPrinter_SelectedIndexChanged_Flag = true;
+        list.lstPrinter.SelectedValue = "t1";
+    }
+
+    /// <summary>
+    /// Clicks the button; returns the texts of the message boxes the click showed, each closed
+    /// with Yes/OK as soon as it appears.
+    /// </summary>
+    private List<string> Click(string tmpfButton)
+    {
+        List<string> shown = new List<string>();
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+        t.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = DialogResult.Yes;
+                f.Close();
+            }
+        };
+        t.Start();
+        try
+        {
+            Get<Button>(tmpfButton).PerformClick();
+        }
+        finally { t.Dispose(); }
+        return shown;
+    }
+
+    [Fact]
+    public void TheWindowBuildsInTheDefaultEditionAndShowsTheModelButtonsOnceAPrinterIsSelected()
+    {
+        Assert.Equal(OemCompany.BRITETO, Standard.company);
+        Assert.StartsWith("JalnoTra", form.Text);
+        Assert.False(Get<ToolStripMenuItem>("mitemTool").Visible);
+        Button printConfig = Get<Button>("btnOfMainFm_PrintConfigInfo");
+        Assert.True(Get<Panel>("pnlMainB").Visible);
+        Assert.False(printConfig.Visible);
+
+        SelectStandIn();
+        Assert.Equal("TP80B", GlobalDevBriteto.ModelName);
+        Assert.True(printConfig.Visible && printConfig.Bottom <= Get<Panel>("pnlMainB").Height);
+        Assert.Equal(GlobalLangVar.SLang_All_00210337_11, printConfig.Text);
+    }
+
+    [Fact]
+    public void PrintConfigurationSendsTheLibraryCommandToThePrinter()
+    {
+        SelectStandIn();
+        Assert.Empty(Click("btnOfMainFm_PrintConfigInfo"));
+        Assert.Contains("\x1b\x1c& V1 do \"configguration_page\"\r\n", File.ReadAllText(log, Encoding.ASCII));
+    }
+
+    [Fact]
+    public void HeadLengthReportsThePrintersRunningLengthInMetres()
+    {
+        standIn.Counters[20] = 800000; // dot lines of 0.125 mm: 100 m
+        SelectStandIn();
+        string text = Assert.Single(Click("btnOfMainFm_btnHeadLength"));
+        Assert.Equal(GlobalLang_MyResources.HeadLength.Replace("{0}", "100"), text);
+    }
+
+    [Fact]
+    public void FrontLearnWritesOnThePortTheProtocolQueryLeftOpen()
+    {
+        SelectStandIn();
+        Click("btnOfMainFm_btnFrontLearn");
+        Assert.EndsWith("ZZZFRONT\r\n", File.ReadAllText(log, Encoding.ASCII));
+    }
+
+    [Fact]
+    public void AClickWithoutASelectedPrinterOnlyAsksForOne()
+    {
+        Assert.Equal(new[] { Get<string>("choicePrinter") }, Click("btnMB2_btnPrinterTest"));
+        Assert.Equal(0, new FileInfo(log).Length);
+    }
+
+    [Fact]
+    public void TheLanguageMenuClosesTheWindowForTheProgramToReopenItInThatLanguage()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+        string curCulture = GlobalConst.CurCulture;
+        try
+        {
+            Get<ToolStripMenuItem>("chineseToolStripMenuItem").PerformClick();
+            Assert.True(JalnoTra.Program.isRun && form.IsDisposed);
+            Open();
+            Assert.Equal("退出", Get<Button>("btnQuit").Text);
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = uiCulture;
+            GlobalConst.CurCulture = curCulture;
+            form.Dispose();
+            Open();
+        }
+    }
+}
