@@ -51,6 +51,15 @@ public class DownloadTests : IDisposable
     }
 
     [Fact]
+    public void UpdateX1_SequenceByteWrapsAfter255Frames()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllBytes(file, Enumerable.Range(0, 256 * 1024 + 1).Select(i => (byte)(i * 7)).ToArray());
+        Assert.True(printer.Update_X1(file));
+        Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
+    }
+
+    [Fact]
     public void Codepage_WrittenValueIsReadBack()
     {
         string tip = "", codepage = "";

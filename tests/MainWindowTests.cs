@@ -65,6 +65,20 @@ public class MainWindowTests : IDisposable
         return (T)typeof(FormFunctionTest).GetField(tmpfName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 
+    /// <summary>
+    /// The stand-in's log once it holds tmpfText (it logs on its own thread), or after 3 s.
+    /// </summary>
+    private string Log(string tmpfText)
+    {
+        string text = "";
+        for (int i = 0; i < 60 && !text.Contains(tmpfText); i++)
+        {
+            Thread.Sleep(50);
+            text = File.ReadAllText(log, Encoding.ASCII);
+        }
+        return text;
+    }
+
     private void SelectStandIn()
     {
         // Picked from the list as a user does (Mono's list has no text yet while it selects a
@@ -124,7 +138,7 @@ public class MainWindowTests : IDisposable
     {
         SelectStandIn();
         Assert.Empty(Click("btnOfMainFm_PrintConfigInfo"));
-        Assert.Contains("\x1b\x1c& V1 do \"configguration_page\"\r\n", File.ReadAllText(log, Encoding.ASCII));
+        Assert.Contains("\x1b\x1c& V1 do \"configguration_page\"\r\n", Log("configguration_page"));
     }
 
     [Fact]
@@ -141,7 +155,7 @@ public class MainWindowTests : IDisposable
     {
         SelectStandIn();
         Click("btnOfMainFm_btnFrontLearn");
-        Assert.EndsWith("ZZZFRONT\r\n", File.ReadAllText(log, Encoding.ASCII));
+        Assert.EndsWith("ZZZFRONT\r\n", Log("ZZZFRONT"));
     }
 
     [Fact]

@@ -49,14 +49,6 @@ public class PrinterCoreTests : IDisposable
     }
 
     [Fact]
-    public void UpdateX1_FramesCarryCrcThePrinterAccepts()
-    {
-        string file = TempFile(1500);
-        Assert.True(printer.Update_X1(file));
-        Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
-    }
-
-    [Fact]
     public void Queries_AnswerFromPrinterState()
     {
         standIn.Counters[20] = 8000;

@@ -14,6 +14,7 @@ namespace PrinterStandIn
         /// </summary>
         public byte[] Font = new byte[0];
         public byte[] Firmware = new byte[0];
+        private int x1Last = -1;
         /// <summary>
         /// Font packets acknowledged since the last handshake.
         /// </summary>
@@ -124,8 +125,10 @@ namespace PrinterStandIn
             bool ok = Crc32(0x35769521, buf, off + 5, n) == (uint)ReadInt(buf, off + 5 + n);
             if (ok)
             {
-                if (buf[off + 2] == 1) Firmware = new byte[0];
+                // Frame 1 starts a transfer, unless it follows frame 0 (the sequence byte wrapped).
+                if (buf[off + 2] == 1 && x1Last != 0) Firmware = new byte[0];
                 Firmware = Append(Firmware, buf, off + 5, n);
+                x1Last = buf[off + 2];
             }
             byte[] status = { ok ? (byte)0 : (byte)1 };
             uint crc = Crc32(0x35769521, status, 0, 1);

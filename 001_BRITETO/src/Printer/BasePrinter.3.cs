@@ -843,7 +843,7 @@ namespace BRITETO.Printer
                                 Result = true;
                                 if (rtBuf2[0] != 2) Result = false;
                                 if (rtBuf2[1] != 2) Result = false;
-                                if (rtBuf2[2] != i + 1) Result = false;
+                                if (rtBuf2[2] != (byte)(i + 1)) Result = false;
                                 if (rtBuf2[10] != 3) Result = false;
                                 UInt16 yFrameDataLen = BitConverter.ToUInt16(rtBuf2, 3);
                                 if (yFrameDataLen != 1) Result = false;

@@ -614,7 +614,7 @@ namespace BRITETO.PrinterSetting
             }
 
 
-            this.lblWifiApWifiAuth.Text = GlobalLangVar.SLang_All_00210129_13;
+            this.lblWifiApWifiAuth.Text = GlobalLangVar.SLang_All_00210187_11;
             GlobalCmnDalnerixVar.CurrBriteto.GetWifiApWifiAuthInfo(ref this.M_DictWifiApWifiAuth);
             GlobalCmnDalnerixVar.SetComboBoxItemsByDict(this.M_DictWifiApWifiAuth, this.cmbWifiApWifiAuth);
             // The AP auth is supported only with full read and write permission. Any other
@@ -3983,8 +3983,7 @@ namespace BRITETO.PrinterSetting
                         {
                             tmp2 = "[SSID]:".Length.ToString();
                             tmp3 = (tmp.IndexOf(" [AUTH]:") - "[SSID]:".Length).ToString();
-                            tmp = tmp.Substring(int.Parse(tmp2), int.Parse(tmp3));
-                            s = tmp;
+                            s = tmp.Substring(int.Parse(tmp2), int.Parse(tmp3));
                         }
 
                         if (tmp.IndexOf(" [AUTH]:") > 0 && tmp.IndexOf(" [RSSI]:") > 0 && tmp.IndexOf(" [RSSI]:") > tmp.IndexOf("[AUTH]:"))

@@ -65,6 +65,12 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string BaudRate => S();
         public static string DevicePath => S();
         public static string DeviceName => S();
+        public static string ManageImages => S();
+        public static string DownloadImagesFlash => S();
+        public static string Remove => S();
+        public static string Download => S();
+        public static string Print => S();
+        public static string OK => S();
     }
 }
 

@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BRITETO.EntLib.Ports;
+using BRITETO.Printer;
+using BRITETO.Printer.Settings;
+using BRITETO.PrinterSetting;
+using PrinterStandIn;
+using Xunit;
+
+[Collection("GlobalDevBriteto")]
+public class AdvancedTests
+{
+    static void Dismissing(Action tmpfAction)
+    {
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+        t.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
+        };
+        t.Start();
+        try { tmpfAction(); }
+        finally { t.Dispose(); }
+    }
+
+    static T Find<T>(Form tmpfForm, string tmpfName) where T : Control
+    {
+        return (T)tmpfForm.Controls.Find(tmpfName, true)[0];
+    }
+
+    /// <summary>Clicks a button whether or not its form is shown.</summary>
+    static void Click(Form tmpfForm, string tmpfName)
+    {
+        Button b = Find<Button>(tmpfForm, tmpfName);
+        Dismissing(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty }));
+    }
+
+    /// <summary>Waits up to 2 s for the stand-in thread to have handled what was sent.</summary>
+    static bool Eventually(Func<bool> tmpfDone)
+    {
+        for (int i = 0; i < 40 && !tmpfDone(); i++) Thread.Sleep(50);
+        return tmpfDone();
+    }
+
+    static void Run(string tmpfModel, Action<StandInPrinter, BasePrinter> tmpfTest)
+    {
+        string log = Path.GetTempFileName();
+        StandInPrinter device = new StandInPrinter(0, tmpfModel, "ESC", log);
+        BasePrinter printer = PrinterUtility.CreatePrinterObject(tmpfModel);
+        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", device.Start()));
+        try { tmpfTest(device, printer); }
+        finally
+        {
+            device.Stop();
+            File.Delete(log);
+        }
+    }
+
+    [Fact]
+    public void PrinterTestConfigurationPageReachesThePrinter()
+    {
+        Run("TP582", (device, printer) =>
+        {
+            FormPrinterTest form = new FormPrinterTest(printer, ",TP582,");
+            Click(form, "btnPrintConfigInfo");
+            string gsA = Encoding.Default.GetString(new byte[] { 0x1D, 0x28, 0x41, 0x02, 0x00, 0x00, 0x02 });
+            Assert.True(Eventually(() =>
+            {
+                string sent = Encoding.Default.GetString(File.ReadAllBytes(device.LogFile));
+                return sent.Contains(gsA) || sent.Contains("[configuration page]");
+            }));
+            Assert.False(printer.IsPortOpen);
+        });
+    }
+
+    [Fact]
+    public void AdvancedBluetoothNameIsWrittenIntoTheParameterBlock()
+    {
+        Run("TP582", (device, printer) =>
+        {
+            FormAdvancedSettings form = new FormAdvancedSettings(printer, ",TP582,", 0);
+            Click(form, "btnBtGet");
+            Find<TextBox>(form, "txtBtName").Text = "MyBT";
+            Find<CheckBox>(form, "chkBtSimplePairing").Checked = true;
+            Click(form, "btnBtSet");
+            Assert.True(Eventually(() => Encoding.ASCII.GetString(device.ParamBlock, 1, 4) == "MyBT"));
+            Assert.Equal(1, device.ParamBlock[new DevData().M_Pos_BtSimplePairing]);
+        });
+    }
+
+    [Fact]
+    public void WifiStationSettingsAreWrittenAndReadBack()
+    {
+        Run("TP582", (device, printer) =>
+        {
+            FormSetting_Mobile_Wifi form = new FormSetting_Mobile_Wifi();
+            form.SetPrinter(printer);
+            Dismissing(form.Show);
+            Find<ComboBox>(form, "cmbWifiState").Text = GlobalCmnDalnerixVar.CurrBriteto.GetWifiSwitchTitle_01_On();
+            Find<ComboBox>(form, "cmbWifiMod").SelectedIndex = 0;
+            Find<TextBox>(form, "txtWifiStaWifiName").Text = "Office";
+            Find<ComboBox>(form, "cmbWifiStaWifiDhcp").SelectedIndex = 1;
+            Find<ComboBox>(form, "cmbWifiStaWifiAuth").SelectedIndex = 2;
+            Find<TextBox>(form, "txtWifiStaWifiPwd").Text = "secret123";
+            Dismissing(Find<Button>(form, "btnSet").PerformClick);
+            form.Close();
+
+            FormSetting_Mobile_Wifi again = new FormSetting_Mobile_Wifi();
+            again.SetPrinter(printer);
+            Dismissing(again.Show);
+            Assert.Equal("Office", Find<TextBox>(again, "txtWifiStaWifiName").Text);
+            Assert.Equal("secret123", Find<TextBox>(again, "txtWifiStaWifiPwd").Text);
+            Assert.Equal(2, Find<ComboBox>(again, "cmbWifiStaWifiAuth").SelectedIndex);
+            again.Close();
+        });
+    }
+
+    [Fact]
+    public void HmT230ScanListsTheNetworkThePrinterReports()
+    {
+        Run(GlobalPrintConst.PMN_HM_T230, (device, printer) =>
+        {
+            device.NumKeys[Command_Key.PARA_wifi_sta_ssid] = Encoding.UTF8.GetBytes("Lab");
+            FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230 form = new FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230();
+            form.SetPrinter(printer);
+            Dismissing(form.Show);
+            Click(form, "btnWifiStaWifiNameScan");
+            Assert.Equal(new object[] { "Lab" }, Find<ComboBox>(form, "cmbWifiStaWifiName").Items.Cast<object>().ToArray());
+            form.Close();
+        });
+    }
+}
