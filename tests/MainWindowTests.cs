@@ -81,11 +81,16 @@ public class MainWindowTests : IDisposable
 
     private void SelectStandIn()
     {
+        SelectStandIn("TP80B");
+    }
+
+    private void SelectStandIn(string tmpfModel)
+    {
         // Picked from the list as a user does (Mono's list has no text yet while it selects a
         // first row by itself).
         ucPrinterListWithConfigure list = GlobalDevBriteto.MY_ucPrinterListWithConfigure1;
         list.LstPrinter_SelectedIndexChanged_Flag = false;
-        list.dtPrinters.Rows.Add("t1", "TP80B", "TCPIP", "127.0.0.1:" + port);
+        list.dtPrinters.Rows.Add("t1", tmpfModel, "TCPIP", "127.0.0.1:" + port);
         list.lstPrinter.SelectedIndex = -1;
         list.LstPrinter_SelectedIndexChanged_Flag = true;
         list.lstPrinter.SelectedValue = "t1";
@@ -96,6 +101,16 @@ public class MainWindowTests : IDisposable
     /// with Yes/OK as soon as it appears.
     /// </summary>
     private List<string> Click(string tmpfButton)
+    {
+        return Click(Get<Button>(tmpfButton));
+    }
+
+    private List<string> Click(Button tmpfButton)
+    {
+        return Shown(tmpfButton.PerformClick);
+    }
+
+    private List<string> Shown(Action tmpfAction)
     {
         List<string> shown = new List<string>();
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
@@ -111,7 +126,7 @@ public class MainWindowTests : IDisposable
         t.Start();
         try
         {
-            Get<Button>(tmpfButton).PerformClick();
+            tmpfAction();
         }
         finally { t.Dispose(); }
         return shown;
@@ -131,6 +146,25 @@ public class MainWindowTests : IDisposable
         Assert.Equal("TP80B", GlobalDevBriteto.ModelName);
         Assert.True(printConfig.Visible && printConfig.Bottom <= Get<Panel>("pnlMainB").Height);
         Assert.Equal(GlobalLangVar.SLang_All_00210337_11, printConfig.Text);
+    }
+
+    [Fact]
+    public void ConnectTestSucceedsWithThePrinterAndFailsWithoutIt()
+    {
+        SelectStandIn();
+        Button test = GlobalDevBriteto.MY_ucPrinterListWithConfigure1.btnConnectTest;
+        Assert.Equal(new[] { GlobalLang_ResourceMine.connectSuccess }, Click(test));
+        standIn.Stop();
+        Assert.NotEqual(GlobalLang_ResourceMine.connectSuccess, Assert.Single(Click(test)));
+    }
+
+    [Fact]
+    public void TheNameCheckRefusesAModelThePrinterDoesNotReport()
+    {
+        SelectStandIn("TP582");
+        List<string> shown = Click("btnOfMainFm_PrintConfigInfo");
+        Assert.Contains(string.Format(GlobalLangVar.SLang_All_00210008_11, "TP80B", "TP582"), shown);
+        Assert.DoesNotContain("configguration_page", Log("configguration_page"));
     }
 
     [Fact]
