@@ -8,6 +8,7 @@ using BRITETO.PrinterSetting;
 using PrinterStandIn;
 using Xunit;
 
+[Collection("GlobalDevBriteto")]
 public class ParameterDialogTests
 {
     /// <summary>
