@@ -50,12 +50,9 @@ public class ParameterDialogTests
     {
         Run("R42P", (device, printer) =>
         {
-            // A printer's own values: the write refuses a study length outside 8..999.
-            device.NumKeys[Command_Key.PARA_min_study_paper_length] = BitConverter.GetBytes((short)30);
-            device.NumKeys[Command_Key.PARA_print_speed] = new byte[] { 3 };
             FormSetting_R42P form = new FormSetting_R42P(printer);
             Dismissing(form.Show);
-            Assert.Equal("3", Find<ComboBox>(form, "cmbPrintSpeed").Text);
+            Assert.Equal(device.NumKeys[Command_Key.PARA_print_speed][0].ToString(), Find<ComboBox>(form, "cmbPrintSpeed").Text);
             Find<ComboBox>(form, "cmbPrintDensity").SelectedItem = "12";
             Find<ComboBox>(form, "cmbPrintSpeed").SelectedItem = "5";
             Dismissing(Find<Button>(form, "btnWrite").PerformClick);
@@ -77,13 +74,16 @@ public class ParameterDialogTests
             Form1 form = new Form1(printer);
             Dismissing(form.Show);
             Find<ComboBox>(form, "comboBox1").SelectedIndex = 1;
+            Find<RadioButton>(form, "radioButton1").Checked = true;
             Dismissing(Find<Button>(form, "btnWrite").PerformClick);
             form.Close();
             Assert.Equal("950", device.Parameters["code_page"]);
+            Assert.Equal(2, device.UserSettings[23]);
 
             Form1 again = new Form1(printer);
             Dismissing(again.Show);
             Assert.Equal(1, Find<ComboBox>(again, "comboBox1").SelectedIndex);
+            Assert.True(Find<RadioButton>(again, "radioButton1").Checked);
             again.Close();
         });
     }

@@ -41,8 +41,8 @@ namespace BRITETO.Printer.Settings
             AddButton("btnFrontLearn", GlobalLangVar.SLang_All_00210339_11, btnFrontLearn_Click);
             AddButton("btnFactorySetting", GlobalLangVar.SLang_All_00210129_20, btnFactorySetting_Click);
             AddButton("btnHeadLength", GlobalLangVar.SLang_All_00210169_11, btnHeadLength_Click);
-            AddButton("btnCutCounter", L("Cut counter", "切刀计数", "切刀計數"), btnCutCounter_Click);
-            AddButton("btnManuId", L("Manufacturer ID", "厂商ID", "廠商ID"), btnManuId_Click);
+            AddButton("btnCutCounter", BRITETO.Printer.PrinterConfigure.ResourceMine.CutCounter, btnCutCounter_Click);
+            AddButton("btnManuId", BRITETO.Printer.PrinterConfigure.ResourceMine.ManufacturerId, btnManuId_Click);
             AddButton("btnWifi", GlobalLangVar.SLang_All_00210128_16, btnWifi_Click);
             InitBt();
             pnlMain.Controls.Add(txtResult);
@@ -55,11 +55,6 @@ namespace BRITETO.Printer.Settings
             Load += FormAdvancedSettings_Load;
         }
 
-        private static string L(string tmpfEn, string tmpfCn, string tmpfTw)
-        {
-            return GlobalLangVar.MY_CurCulture == "zh-CN" ? tmpfCn : GlobalLangVar.MY_CurCulture == "zh-TW" ? tmpfTw : tmpfEn;
-        }
-
         private void AddButton(string tmpfName, string tmpfText, EventHandler tmpfClick)
         {
             Button tmpBtn = new Button { Name = tmpfName, Text = tmpfText, Width = 260, Height = 30 };
@@ -70,11 +65,11 @@ namespace BRITETO.Printer.Settings
         private void InitBt()
         {
             grpBt = new GroupBox { Name = "grpBt", Text = GlobalLangVar.SLang_All_00210129_25, Width = 260, Height = 132 };
-            grpBt.Controls.Add(new Label { Text = L("Name", "名称", "名稱"), Left = 8, Top = 22, Width = 90 });
+            grpBt.Controls.Add(new Label { Text = BRITETO.Printer.PrinterConfigure.ResourceMine.Name, Left = 8, Top = 22, Width = 90 });
             txtBtName = new TextBox { Name = "txtBtName", Left = 100, Top = 20, Width = 150, MaxLength = 16 };
             grpBt.Controls.Add(new Label { Text = GlobalLangVar.SLang_All_00010018_11, Left = 8, Top = 50, Width = 90 });
             txtBtPwd = new TextBox { Name = "txtBtPwd", Left = 100, Top = 48, Width = 150, MaxLength = 4 };
-            chkBtSimplePairing = new CheckBox { Name = "chkBtSimplePairing", Text = L("Simple pairing", "简单配对", "簡易配對"), Left = 8, Top = 74, Width = 240 };
+            chkBtSimplePairing = new CheckBox { Name = "chkBtSimplePairing", Text = BRITETO.Printer.PrinterConfigure.ResourceMine.SimplePairing, Left = 8, Top = 74, Width = 240 };
             Button tmpBtnGet = new Button { Name = "btnBtGet", Text = GlobalLangVar.SLang_All_00210102_11, Left = 8, Top = 98, Width = 116 };
             btnBtSet = new Button { Name = "btnBtSet", Text = GlobalLangVar.SLang_All_00210102_16, Left = 134, Top = 98, Width = 116, Enabled = false };
             tmpBtnGet.Click += btnBtGet_Click;

@@ -31,6 +31,28 @@ namespace PrinterStandIn
         /// <summary>True while no numeric-key write came after the last save-param-zone.</summary>
         public bool ParamsSaved = true;
 
+        /// <summary>
+        /// Power-on values of the numeric keys that the parameter dialogs read (choices of their
+        /// lists, lengths within their ranges); every other key reads 0.
+        /// </summary>
+        private void ResetNumKeys()
+        {
+            NumKeys.Clear();
+            // uart_baudrate: R42P keeps the index in its list (4800, 9600, ...), the others the rate.
+            NumKeys[5] = ModelName == "R42P" ? new byte[] { 1 } : BitConverter.GetBytes(9600);
+            NumKeys[10] = BitConverter.GetBytes(9600);          // RJ45_uart_baudrate
+            NumKeys[6] = new byte[] { 8 };                      // uart_databits
+            NumKeys[11] = new byte[] { 8 };                     // RJ45_uart_databits
+            NumKeys[7] = new byte[] { 1 };                      // uart_stopbits: 1
+            NumKeys[12] = new byte[] { 1 };                     // RJ45_uart_stopbits: 1
+            NumKeys[18] = new byte[] { 1 };                     // character_code_page: CP437
+            NumKeys[20] = new byte[] { 8 };                     // print_density 0..15
+            NumKeys[21] = new byte[] { 4 };                     // print_speed 1..6
+            NumKeys[22] = new byte[] { 2 };                     // buzzer_volum: medium
+            NumKeys[23] = new byte[] { 2 };                     // back_light: medium
+            NumKeys[28] = BitConverter.GetBytes((short)30);     // min_study_paper_length 8..999
+        }
+
         [Request(Order = 200)]
         private int KeyCommand(byte[] buf, int off, int len, Stream reply)
         {
@@ -111,7 +133,8 @@ namespace PrinterStandIn
             else if (name == "factory_default")
             {
                 Parameters.Clear();
-                NumKeys.Clear();
+                ResetNumKeys();
+                UserSettings.Clear();
                 keyResults.Clear();
                 ParamBlock = NewParamBlock();
                 ParamsSaved = true;

@@ -58,6 +58,7 @@ namespace PrinterStandIn
             Protocol = (protocol ?? "ESC").ToUpperInvariant();
             if (ProtocolCode < 0) throw new ArgumentException("Unknown protocol " + protocol);
             LogFile = logFile;
+            ResetNumKeys();
             handlers = GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Select(m => new { m, a = m.GetCustomAttribute<RequestAttribute>() })
                 .Where(x => x.a != null)

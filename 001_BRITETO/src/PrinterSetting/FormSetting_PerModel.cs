@@ -87,7 +87,7 @@ namespace BRITETO.PrinterSetting
         public FormSetting_A400(BasePrinter tmpfPrinter)
         {
             SetPrinter(tmpfPrinter);
-            btnSetBritetoMachineCode.Text = T("Set machine code", "设置机型码", "設定機型碼");
+            btnSetBritetoMachineCode.Text = BRITETO.Printer.PrinterConfigure.ResourceMine.SetMachineCode;
             btnSetBritetoMachineCode.Bounds = new Rectangle(12, btnWrite.Top, 190, btnWrite.Height);
             btnSetBritetoMachineCode.Visible = false;
             btnSetBritetoMachineCode.Click += btnSetBritetoMachineCode_Click;

@@ -59,28 +59,28 @@ namespace BRITETO.PrinterSetting
             M_DictProtocol.Add(BasePrinter.STAR_PROTOCOL.ToString(), "STAR");
             M_DictProtocol.Add(BasePrinter.CPCL_PROTOCOL.ToString(), GlobalConstVar.CProtocolStr_Cpcl);
             M_DictProtocol.Add("4", GlobalConstVar.CProtocolStr_Zpl);
-            AddRow(T("Protocol", "指令协议", "指令協定"), 0, GetProtocol, SetProtocol, delegate (ref Dictionary<string, string> d) { d = M_DictProtocol; });
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Protocol, 0, GetProtocol, SetProtocol, delegate (ref Dictionary<string, string> d) { d = M_DictProtocol; });
 
-            AddRow(T("Serial baud rate", "串口波特率", "序列埠鮑率"), GlobalConstVar.CV_NumKey_Int32, GlobalDevBriteto.GetComBaudRate, GlobalDevBriteto.SetComBaudRate, tmpfBB.GetComBaudRateInfo);
-            AddRow(T("Serial data bits", "串口数据位", "序列埠資料位元"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComDataBit, GlobalDevBriteto.SetComDataBit, tmpfBB.GetComDataBitInfo);
-            AddRow(T("Serial stop bits", "串口停止位", "序列埠停止位元"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComStopBit, GlobalDevBriteto.SetComStopBit, tmpfBB.GetComStopBitInfo);
-            AddRow(T("Serial parity", "串口校验", "序列埠同位檢查"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComParityCheck, GlobalDevBriteto.SetComParityCheck, tmpfBB.GetComParityCheckInfo);
-            AddRow(T("Serial flow control", "串口流控", "序列埠流量控制"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComFlowControl, GlobalDevBriteto.SetComFlowControl, tmpfBB.GetComFlowControlInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.SerialBaudRate, GlobalConstVar.CV_NumKey_Int32, GlobalDevBriteto.GetComBaudRate, GlobalDevBriteto.SetComBaudRate, tmpfBB.GetComBaudRateInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.SerialDataBits, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComDataBit, GlobalDevBriteto.SetComDataBit, tmpfBB.GetComDataBitInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.SerialStopBits, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComStopBit, GlobalDevBriteto.SetComStopBit, tmpfBB.GetComStopBitInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.SerialParity, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComParityCheck, GlobalDevBriteto.SetComParityCheck, tmpfBB.GetComParityCheckInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.SerialFlowControl, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetComFlowControl, GlobalDevBriteto.SetComFlowControl, tmpfBB.GetComFlowControlInfo);
 
-            AddRow(T("RJ45 serial baud rate", "RJ45串口波特率", "RJ45序列埠鮑率"), GlobalConstVar.CV_NumKey_Int32, GlobalDevBriteto.GetRj45ComBaudRate, GlobalDevBriteto.SetRj45ComBaudRate, tmpfBB.GetRj45ComBaudRateInfo);
-            AddRow(T("RJ45 serial data bits", "RJ45串口数据位", "RJ45序列埠資料位元"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComDataBit, GlobalDevBriteto.SetRj45ComDataBit, tmpfBB.GetRj45ComDataBitInfo);
-            AddRow(T("RJ45 serial stop bits", "RJ45串口停止位", "RJ45序列埠停止位元"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComStopBit, GlobalDevBriteto.SetRj45ComStopBit, tmpfBB.GetRj45ComStopBitInfo);
-            AddRow(T("RJ45 serial parity", "RJ45串口校验", "RJ45序列埠同位檢查"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComParityCheck, GlobalDevBriteto.SetRj45ComParityCheck, tmpfBB.GetRj45ComParityCheckInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Rj45SerialBaudRate, GlobalConstVar.CV_NumKey_Int32, GlobalDevBriteto.GetRj45ComBaudRate, GlobalDevBriteto.SetRj45ComBaudRate, tmpfBB.GetRj45ComBaudRateInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Rj45SerialDataBits, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComDataBit, GlobalDevBriteto.SetRj45ComDataBit, tmpfBB.GetRj45ComDataBitInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Rj45SerialStopBits, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComStopBit, GlobalDevBriteto.SetRj45ComStopBit, tmpfBB.GetRj45ComStopBitInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Rj45SerialParity, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComParityCheck, GlobalDevBriteto.SetRj45ComParityCheck, tmpfBB.GetRj45ComParityCheckInfo);
             //RJ45 流控没有自己的列表，值与串口流控相同
-            AddRow(T("RJ45 serial flow control", "RJ45串口流控", "RJ45序列埠流量控制"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComFlowControl, GlobalDevBriteto.SetRj45ComFlowControl, tmpfBB.GetComFlowControlInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.Rj45SerialFlowControl, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetRj45ComFlowControl, GlobalDevBriteto.SetRj45ComFlowControl, tmpfBB.GetComFlowControlInfo);
 
-            AddRow(T("Feed after power-on", "开机走纸", "開機走紙"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetFeedAfterPowerOn, GlobalDevBriteto.SetFeedAfterPowerOn, tmpfBB.GetFeedAfterPowerOnInfo);
-            AddRow(T("After the head is closed", "合盖后动作", "合蓋後動作"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetTPHClosedMode, GlobalDevBriteto.SetTPHClosedMode, tmpfBB.GetTPHClosedModeInfo);
-            AddRow(T("Print mode", "打印模式", "列印模式"), GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetPrintModeOrRibbonSw, GlobalDevBriteto.SetPrintModeOrRibbonSw, tmpfBB.GetPrintModeOrRibbonSwInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.FeedAfterPowerOn, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetFeedAfterPowerOn, GlobalDevBriteto.SetFeedAfterPowerOn, tmpfBB.GetFeedAfterPowerOnInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.AfterHeadClosed, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetTPHClosedMode, GlobalDevBriteto.SetTPHClosedMode, tmpfBB.GetTPHClosedModeInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.PrintMode, GlobalConstVar.CV_NumKey_Int08, GlobalDevBriteto.GetPrintModeOrRibbonSw, GlobalDevBriteto.SetPrintModeOrRibbonSw, tmpfBB.GetPrintModeOrRibbonSwInfo);
 
-            AddRow(T("Bluetooth name", "蓝牙名称", "藍牙名稱"), 0, GetBtName, SetBtName, null);
-            AddRow(T("Bluetooth password", "蓝牙密码", "藍牙密碼"), 0, GetBtPwd, SetBtPwd, null);
-            AddRow(T("Bluetooth simple pairing", "蓝牙简易配对", "藍牙簡易配對"), 0, GetBtSimplePairing, SetBtSimplePairing, tmpfBB.GetBtStateInfo);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.BluetoothName, 0, GetBtName, SetBtName, null);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.BluetoothPassword, 0, GetBtPwd, SetBtPwd, null);
+            AddRow(BRITETO.Printer.PrinterConfigure.ResourceMine.BluetoothSimplePairing, 0, GetBtSimplePairing, SetBtSimplePairing, tmpfBB.GetBtStateInfo);
 
             tmpfTop = 20 + M_Rows.Count * 28;
             btnRead.Text = GlobalLangVar.SLang_All_00210102_11;//读取
@@ -113,13 +113,6 @@ namespace BRITETO.PrinterSetting
             kicd = new Command_Key(tmpfPrinter);
             GlobalDevBriteto.MY_SetPrinter(tmpfPrinter);
             Text = GlobalLangVar.SLang_Pos_00010024_11 + " - " + tmpfPrinter.ModelName;
-        }
-
-        protected static string T(string tmpfEn, string tmpfCn, string tmpfTw)
-        {
-            if (GlobalLangVar.MY_CurCulture == "zh-CN") return tmpfCn;
-            if (GlobalLangVar.MY_CurCulture == "zh-TW") return tmpfTw;
-            return tmpfEn;
         }
 
         void AddRow(string tmpfTitle, int tmpfNumKeyType, TGetVal tmpfGetVal, TSetVal tmpfSetVal, TGetInfo tmpfGetInfo)

@@ -71,6 +71,28 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string Download => S();
         public static string Print => S();
         public static string OK => S();
+        public static string Protocol => S();
+        public static string SerialBaudRate => S();
+        public static string SerialDataBits => S();
+        public static string SerialStopBits => S();
+        public static string SerialParity => S();
+        public static string SerialFlowControl => S();
+        public static string Rj45SerialBaudRate => S();
+        public static string Rj45SerialDataBits => S();
+        public static string Rj45SerialStopBits => S();
+        public static string Rj45SerialParity => S();
+        public static string Rj45SerialFlowControl => S();
+        public static string FeedAfterPowerOn => S();
+        public static string AfterHeadClosed => S();
+        public static string PrintMode => S();
+        public static string BluetoothName => S();
+        public static string BluetoothPassword => S();
+        public static string BluetoothSimplePairing => S();
+        public static string CutCounter => S();
+        public static string ManufacturerId => S();
+        public static string Name => S();
+        public static string SimplePairing => S();
+        public static string SetMachineCode => S();
     }
 }
 
