@@ -46,24 +46,10 @@ public class AdvancedTests
         return tmpfDone();
     }
 
-    static void Run(string tmpfModel, Action<StandInPrinter, BasePrinter> tmpfTest)
-    {
-        string log = Path.GetTempFileName();
-        StandInPrinter device = new StandInPrinter(0, tmpfModel, "ESC", log);
-        BasePrinter printer = PrinterUtility.CreatePrinterObject(tmpfModel);
-        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", device.Start()));
-        try { tmpfTest(device, printer); }
-        finally
-        {
-            device.Stop();
-            File.Delete(log);
-        }
-    }
-
     [Fact]
     public void PrinterTestConfigurationPageReachesThePrinter()
     {
-        Run("TP582", (device, printer) =>
+        StandInTest.Run("TP582", (device, printer) =>
         {
             FormPrinterTest form = new FormPrinterTest(printer, ",TP582,");
             Click(form, "btnPrintConfigInfo");
@@ -80,7 +66,7 @@ public class AdvancedTests
     [Fact]
     public void AdvancedBluetoothNameIsWrittenIntoTheParameterBlock()
     {
-        Run("TP582", (device, printer) =>
+        StandInTest.Run("TP582", (device, printer) =>
         {
             FormAdvancedSettings form = new FormAdvancedSettings(printer, ",TP582,", 0);
             Click(form, "btnBtGet");
@@ -95,7 +81,7 @@ public class AdvancedTests
     [Fact]
     public void WifiStationSettingsAreWrittenAndReadBack()
     {
-        Run("TP582", (device, printer) =>
+        StandInTest.Run("TP582", (device, printer) =>
         {
             FormSetting_Mobile_Wifi form = new FormSetting_Mobile_Wifi();
             form.SetPrinter(printer);
@@ -122,7 +108,7 @@ public class AdvancedTests
     [Fact]
     public void HmT230ScanListsTheNetworkThePrinterReports()
     {
-        Run(GlobalPrintConst.PMN_HM_T230, (device, printer) =>
+        StandInTest.Run(GlobalPrintConst.PMN_HM_T230, (device, printer) =>
         {
             device.NumKeys[Command_Key.PARA_wifi_sta_ssid] = Encoding.UTF8.GetBytes("Lab");
             FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230 form = new FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230();

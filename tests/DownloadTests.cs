@@ -10,23 +10,12 @@ using PrinterStandIn;
 using Xunit;
 
 [Collection("GlobalDevBriteto")]
-public class DownloadTests : IDisposable
+public class DownloadTests : StandInTest
 {
-    private readonly StandInPrinter standIn;
-    private readonly BasePrinter printer;
 
     public DownloadTests()
+        : base("TP582")
     {
-        standIn = new StandInPrinter(0, "TP582", "ESC", Path.GetTempFileName());
-        int port = standIn.Start();
-        printer = PrinterUtility.CreatePrinterObject("TP582");
-        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", port));
-    }
-
-    public void Dispose()
-    {
-        printer.ClosePort();
-        standIn.Stop();
     }
 
     [Fact]

@@ -6,28 +6,17 @@ using PrinterStandIn;
 using Xunit;
 
 [Collection("GlobalDevBriteto")]
-public class KeyProtocolTests : IDisposable
+public class KeyProtocolTests : StandInTest
 {
-    private readonly StandInPrinter standIn;
-    private readonly BasePrinter printer;
     private readonly PrinterGDS gds;
     private readonly Command_Key key;
     private string tip = "";
 
     public KeyProtocolTests()
+        : base("R42P")
     {
-        standIn = new StandInPrinter(0, "R42P", "ESC", Path.GetTempFileName());
-        int port = standIn.Start();
-        printer = PrinterUtility.CreatePrinterObject("R42P");
-        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", port));
         gds = new PrinterGDS(printer);
         key = new Command_Key(printer);
-    }
-
-    public void Dispose()
-    {
-        printer.ClosePort();
-        standIn.Stop();
     }
 
     [Fact]

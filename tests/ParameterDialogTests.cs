@@ -31,24 +31,10 @@ public class ParameterDialogTests
         return (T)tmpfForm.Controls.Find(tmpfName, true)[0];
     }
 
-    static void Run(string tmpfModel, Action<StandInPrinter, BasePrinter> tmpfTest)
-    {
-        string log = Path.GetTempFileName();
-        StandInPrinter device = new StandInPrinter(0, tmpfModel, "ESC", log);
-        BasePrinter printer = PrinterUtility.CreatePrinterObject(tmpfModel);
-        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", device.Start()));
-        try { tmpfTest(device, printer); }
-        finally
-        {
-            device.Stop();
-            File.Delete(log);
-        }
-    }
-
     [Fact]
     public void R42PWritesDensityAndSpeedAndANewDialogReadsThemBack()
     {
-        Run("R42P", (device, printer) =>
+        StandInTest.Run("R42P", (device, printer) =>
         {
             FormSetting_R42P form = new FormSetting_R42P(printer);
             Dismissing(form.Show);
@@ -69,7 +55,7 @@ public class ParameterDialogTests
     [Fact]
     public void Form1WritesTheCodePageAndANewDialogReadsItBack()
     {
-        Run("TP80B", (device, printer) =>
+        StandInTest.Run("TP80B", (device, printer) =>
         {
             Form1 form = new Form1(printer);
             Dismissing(form.Show);
@@ -91,7 +77,7 @@ public class ParameterDialogTests
     [Fact]
     public void GenericDialogWritesAProtocolChange()
     {
-        Run("TP80A", (device, printer) =>
+        StandInTest.Run("TP80A", (device, printer) =>
         {
             FormSetting_Seagull form = new FormSetting_Seagull();
             form.WhichProtocol = printer.iWhichProtocol;

@@ -7,23 +7,12 @@ using BRITETO.Printer;
 using PrinterStandIn;
 using Xunit;
 
-public class PrinterCoreTests : IDisposable
+public class PrinterCoreTests : StandInTest
 {
-    private readonly StandInPrinter standIn;
-    private readonly BasePrinter printer;
 
     public PrinterCoreTests()
+        : base("TP582")
     {
-        standIn = new StandInPrinter(0, "TP582", "ESC", Path.GetTempFileName());
-        int port = standIn.Start();
-        printer = PrinterUtility.CreatePrinterObject("TP582");
-        printer.SetPortsettings(new TCPIPSettings("127.0.0.1", port));
-    }
-
-    public void Dispose()
-    {
-        printer.ClosePort();
-        standIn.Stop();
     }
 
     private static string TempFile(int size)
