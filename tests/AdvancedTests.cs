@@ -15,28 +15,11 @@ using Xunit;
 [Collection("GlobalDevBriteto")]
 public class AdvancedTests
 {
-    static void Dismissing(Action tmpfAction)
-    {
-        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
-        t.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
-        };
-        t.Start();
-        try { tmpfAction(); }
-        finally { t.Dispose(); }
-    }
-
-    static T Find<T>(Form tmpfForm, string tmpfName) where T : Control
-    {
-        return (T)tmpfForm.Controls.Find(tmpfName, true)[0];
-    }
-
     /// <summary>Clicks a button whether or not its form is shown.</summary>
     static void Click(Form tmpfForm, string tmpfName)
     {
-        Button b = Find<Button>(tmpfForm, tmpfName);
-        Dismissing(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty }));
+        Button b = StandInTest.Find<Button>(tmpfForm, tmpfName);
+        StandInTest.Dismissing(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty }));
     }
 
     /// <summary>Waits up to 2 s for the stand-in thread to have handled what was sent.</summary>
@@ -70,8 +53,8 @@ public class AdvancedTests
         {
             FormAdvancedSettings form = new FormAdvancedSettings(printer, ",TP582,", 0);
             Click(form, "btnBtGet");
-            Find<TextBox>(form, "txtBtName").Text = "MyBT";
-            Find<CheckBox>(form, "chkBtSimplePairing").Checked = true;
+            StandInTest.Find<TextBox>(form, "txtBtName").Text = "MyBT";
+            StandInTest.Find<CheckBox>(form, "chkBtSimplePairing").Checked = true;
             Click(form, "btnBtSet");
             Assert.True(Eventually(() => Encoding.ASCII.GetString(device.ParamBlock, 1, 4) == "MyBT"));
             Assert.Equal(1, device.ParamBlock[new DevData().M_Pos_BtSimplePairing]);
@@ -85,22 +68,22 @@ public class AdvancedTests
         {
             FormSetting_Mobile_Wifi form = new FormSetting_Mobile_Wifi();
             form.SetPrinter(printer);
-            Dismissing(form.Show);
-            Find<ComboBox>(form, "cmbWifiState").Text = GlobalCmnDalnerixVar.CurrBriteto.GetWifiSwitchTitle_01_On();
-            Find<ComboBox>(form, "cmbWifiMod").SelectedIndex = 0;
-            Find<TextBox>(form, "txtWifiStaWifiName").Text = "Office";
-            Find<ComboBox>(form, "cmbWifiStaWifiDhcp").SelectedIndex = 1;
-            Find<ComboBox>(form, "cmbWifiStaWifiAuth").SelectedIndex = 2;
-            Find<TextBox>(form, "txtWifiStaWifiPwd").Text = "secret123";
-            Dismissing(Find<Button>(form, "btnSet").PerformClick);
+            StandInTest.Dismissing(form.Show);
+            StandInTest.Find<ComboBox>(form, "cmbWifiState").Text = GlobalCmnDalnerixVar.CurrBriteto.GetWifiSwitchTitle_01_On();
+            StandInTest.Find<ComboBox>(form, "cmbWifiMod").SelectedIndex = 0;
+            StandInTest.Find<TextBox>(form, "txtWifiStaWifiName").Text = "Office";
+            StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiDhcp").SelectedIndex = 1;
+            StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiAuth").SelectedIndex = 2;
+            StandInTest.Find<TextBox>(form, "txtWifiStaWifiPwd").Text = "secret123";
+            StandInTest.Dismissing(StandInTest.Find<Button>(form, "btnSet").PerformClick);
             form.Close();
 
             FormSetting_Mobile_Wifi again = new FormSetting_Mobile_Wifi();
             again.SetPrinter(printer);
-            Dismissing(again.Show);
-            Assert.Equal("Office", Find<TextBox>(again, "txtWifiStaWifiName").Text);
-            Assert.Equal("secret123", Find<TextBox>(again, "txtWifiStaWifiPwd").Text);
-            Assert.Equal(2, Find<ComboBox>(again, "cmbWifiStaWifiAuth").SelectedIndex);
+            StandInTest.Dismissing(again.Show);
+            Assert.Equal("Office", StandInTest.Find<TextBox>(again, "txtWifiStaWifiName").Text);
+            Assert.Equal("secret123", StandInTest.Find<TextBox>(again, "txtWifiStaWifiPwd").Text);
+            Assert.Equal(2, StandInTest.Find<ComboBox>(again, "cmbWifiStaWifiAuth").SelectedIndex);
             again.Close();
         });
     }
@@ -113,9 +96,9 @@ public class AdvancedTests
             device.NumKeys[Command_Key.PARA_wifi_sta_ssid] = Encoding.UTF8.GetBytes("Lab");
             FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230 form = new FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230();
             form.SetPrinter(printer);
-            Dismissing(form.Show);
+            StandInTest.Dismissing(form.Show);
             Click(form, "btnWifiStaWifiNameScan");
-            Assert.Equal(new object[] { "Lab" }, Find<ComboBox>(form, "cmbWifiStaWifiName").Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "Lab" }, StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiName").Items.Cast<object>().ToArray());
             form.Close();
         });
     }

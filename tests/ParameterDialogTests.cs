@@ -11,43 +11,23 @@ using Xunit;
 [Collection("GlobalDevBriteto")]
 public class ParameterDialogTests
 {
-    /// <summary>
-    /// Runs the action while every message box it opens is closed as soon as it shows.
-    /// </summary>
-    static void Dismissing(Action tmpfAction)
-    {
-        Timer t = new Timer { Interval = 100 };
-        t.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
-        };
-        t.Start();
-        try { tmpfAction(); }
-        finally { t.Dispose(); }
-    }
-
-    static T Find<T>(Form tmpfForm, string tmpfName) where T : Control
-    {
-        return (T)tmpfForm.Controls.Find(tmpfName, true)[0];
-    }
-
     [Fact]
     public void R42PWritesDensityAndSpeedAndANewDialogReadsThemBack()
     {
         StandInTest.Run("R42P", (device, printer) =>
         {
             FormSetting_R42P form = new FormSetting_R42P(printer);
-            Dismissing(form.Show);
-            Assert.Equal(device.NumKeys[Command_Key.PARA_print_speed][0].ToString(), Find<ComboBox>(form, "cmbPrintSpeed").Text);
-            Find<ComboBox>(form, "cmbPrintDensity").SelectedItem = "12";
-            Find<ComboBox>(form, "cmbPrintSpeed").SelectedItem = "5";
-            Dismissing(Find<Button>(form, "btnWrite").PerformClick);
+            StandInTest.Dismissing(form.Show);
+            Assert.Equal(device.NumKeys[Command_Key.PARA_print_speed][0].ToString(), StandInTest.Find<ComboBox>(form, "cmbPrintSpeed").Text);
+            StandInTest.Find<ComboBox>(form, "cmbPrintDensity").SelectedItem = "12";
+            StandInTest.Find<ComboBox>(form, "cmbPrintSpeed").SelectedItem = "5";
+            StandInTest.Dismissing(StandInTest.Find<Button>(form, "btnWrite").PerformClick);
             Assert.Equal(12, device.NumKeys[Command_Key.PARA_print_density][0]);
 
             FormSetting_R42P again = new FormSetting_R42P(printer);
-            Dismissing(again.Show);
-            Assert.Equal("12", Find<ComboBox>(again, "cmbPrintDensity").Text);
-            Assert.Equal("5", Find<ComboBox>(again, "cmbPrintSpeed").Text);
+            StandInTest.Dismissing(again.Show);
+            Assert.Equal("12", StandInTest.Find<ComboBox>(again, "cmbPrintDensity").Text);
+            Assert.Equal("5", StandInTest.Find<ComboBox>(again, "cmbPrintSpeed").Text);
             again.Close();
         });
     }
@@ -58,18 +38,18 @@ public class ParameterDialogTests
         StandInTest.Run("TP80B", (device, printer) =>
         {
             Form1 form = new Form1(printer);
-            Dismissing(form.Show);
-            Find<ComboBox>(form, "comboBox1").SelectedIndex = 1;
-            Find<RadioButton>(form, "radioButton1").Checked = true;
-            Dismissing(Find<Button>(form, "btnWrite").PerformClick);
+            StandInTest.Dismissing(form.Show);
+            StandInTest.Find<ComboBox>(form, "comboBox1").SelectedIndex = 1;
+            StandInTest.Find<RadioButton>(form, "radioButton1").Checked = true;
+            StandInTest.Dismissing(StandInTest.Find<Button>(form, "btnWrite").PerformClick);
             form.Close();
             Assert.Equal("950", device.Parameters["code_page"]);
             Assert.Equal(2, device.UserSettings[23]);
 
             Form1 again = new Form1(printer);
-            Dismissing(again.Show);
-            Assert.Equal(1, Find<ComboBox>(again, "comboBox1").SelectedIndex);
-            Assert.True(Find<RadioButton>(again, "radioButton1").Checked);
+            StandInTest.Dismissing(again.Show);
+            Assert.Equal(1, StandInTest.Find<ComboBox>(again, "comboBox1").SelectedIndex);
+            Assert.True(StandInTest.Find<RadioButton>(again, "radioButton1").Checked);
             again.Close();
         });
     }
@@ -82,11 +62,11 @@ public class ParameterDialogTests
             FormSetting_Seagull form = new FormSetting_Seagull();
             form.WhichProtocol = printer.iWhichProtocol;
             form.SetPrinter(printer);
-            Dismissing(form.Show);
+            StandInTest.Dismissing(form.Show);
             ComboBox protocol = form.Controls.OfType<ComboBox>().First();
             Assert.Equal(GlobalConstVar.CProtocolStr_Esc, protocol.Text);
             protocol.SelectedItem = GlobalConstVar.CProtocolStr_Tspl;
-            Dismissing(form.Controls.OfType<Button>().Last().PerformClick);
+            StandInTest.Dismissing(form.Controls.OfType<Button>().Last().PerformClick);
             form.Close();
             Assert.Equal("TSPL", device.Protocol);
             Assert.Equal(BasePrinter.TSPL_PROTOCOL, form.WhichProtocol);

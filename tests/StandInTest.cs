@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using BRITETO.EntLib.Ports;
 using BRITETO.Printer;
 using PrinterStandIn;
@@ -42,5 +44,25 @@ public abstract class StandInTest : IDisposable
             device.Stop();
             File.Delete(log);
         }
+    }
+
+    /// <summary>
+    /// Runs the action while every message box it opens is closed as soon as it shows.
+    /// </summary>
+    public static void Dismissing(Action tmpfAction)
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
+        };
+        t.Start();
+        try { tmpfAction(); }
+        finally { t.Dispose(); }
+    }
+
+    public static T Find<T>(Form tmpfForm, string tmpfName) where T : Control
+    {
+        return (T)tmpfForm.Controls.Find(tmpfName, true)[0];
     }
 }
