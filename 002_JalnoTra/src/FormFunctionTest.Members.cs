@@ -17,14 +17,9 @@ namespace JalnoTra
         private void mitemCfgSet_Click(object sender, EventArgs e)
         {
             Act_PrinterListChanged();
-            if (!ucPrinterListWithConfigure1.SelectedPrinter())
+            if (!Action_CheckSetCurrentPrinter(true))
             {
-                MessageBox.Show(choicePrinter);
                 return;
-            }
-            if (portChanged)
-            {
-                SetCurrentPrinter();
             }
             FormBritetoConfigurationSet tmpvFrm = new FormBritetoConfigurationSet();
             tmpvFrm.SetPrinter(printer);
