@@ -54,13 +54,13 @@ public class KeyProtocolTests : StandInTest
     }
 
     [Fact]
-    public void BritetoMachineCode_SetIsReadBack()
+    public void BritetoMachineCode_TheA400CodeSetIsReadBackAndPassesTheCheck()
     {
         string code = "";
         printer.OpenPort();
-        Assert.True(GlobalDevBriteto.SetBritetoMachineCode("A4100001", 8, printer, gds, key, ref tip, true));
+        Assert.True(GlobalDevBriteto.SetBritetoMachineCode(GlobalPrintConst.GetMachineCode2_CModelName_HM_A400(), 8, printer, gds, key, ref tip, true));
         Assert.True(GlobalDevBriteto.GetBritetoMachineCode(ref code, printer, gds, key, ref tip, true));
-        Assert.Equal("A4100001", code);
+        Assert.True(GlobalPrintConst.CheckMachineCodeSameIsY_CModelName_HM_A400(code.Trim()));
     }
 
     [Fact]

@@ -465,6 +465,7 @@ namespace JalnoTra
       Process[] theProc = Process.GetProcesses();
       foreach (Process p in theProc)
       {
+        try { _ = p.ProcessName; } catch (InvalidOperationException) { continue; } // exited meanwhile: skipped (the name read is kept)
         if (p.ProcessName == "DALNERIXServer")
         {
           this._IsDALNERIX = true;

@@ -87,8 +87,8 @@ namespace BRITETO.Printer
         #region HM-A400 机型码
         public static string GetBas__CModelName_HM_A400() { return "HM-A400"; }
         public static string GetBas__CModelName_HM_A400__MachineCode2() { return "CModelName_HM_A400__MachineCode2"; }
-        public static string GetMachineCode1_CModelName_HM_A400() { return "MachineCode1_CModelName_HM_A400"; }
-        public static string GetMachineCode2_CModelName_HM_A400() { return "MachineCode2_CModelName_HM_A400"; }
+        public static string GetMachineCode1_CModelName_HM_A400() { return "A400MC_1"; }
+        public static string GetMachineCode2_CModelName_HM_A400() { return "A400MC_2"; }
         /// <summary>
         /// True when the code read from the printer is one of the two HM-A400 machine codes.
         /// </summary>

@@ -21,7 +21,7 @@ namespace BRITETO.Utility
             txtCmd.SetBounds(12, 12, 300, 24);
             txtCmd.Text = "10 04 01";
             btnSend.SetBounds(320, 10, 88, 28);
-            btnSend.Text = "Send";
+            btnSend.Text = BRITETO.Printer.PrinterConfigure.ResourceMine.Send;
             btnSend.Click += btnSend_Click;
             txtRes.SetBounds(12, 46, 396, 172);
             txtRes.Multiline = true;

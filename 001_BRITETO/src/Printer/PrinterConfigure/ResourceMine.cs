@@ -93,6 +93,7 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string Name => S();
         public static string SimplePairing => S();
         public static string SetMachineCode => S();
+        public static string Send => S();
     }
 }
 
