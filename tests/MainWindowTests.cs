@@ -32,25 +32,10 @@ public class MainWindowTests : IDisposable
         Open();
     }
 
-    private bool loadFailed;
-
     private void Open()
     {
-        // Under Mono, Load's walk of the running processes throws when one of them ends meanwhile
-        // (the program's ThreadException handler reports it): that start is tried again.
-        ThreadExceptionEventHandler failed = delegate { loadFailed = true; };
-        Application.ThreadException += failed;
-        try
-        {
-            for (int i = 0; i < 10 && (form == null || form.IsDisposed || loadFailed); i++)
-            {
-                if (form != null) form.Dispose();
-                loadFailed = false;
-                form = new FormFunctionTest(new string[0]);
-                form.Show();
-            }
-        }
-        finally { Application.ThreadException -= failed; }
+        form = new FormFunctionTest(new string[0]);
+        form.Show();
     }
 
     public void Dispose()
@@ -219,5 +204,29 @@ public class MainWindowTests : IDisposable
             form.Dispose();
             Open();
         }
+    }
+
+    [Fact]
+    public void TheProtocolTestEditionSendsATypedCommandToTheSelectedPrinterAndShowsItsReply()
+    {
+        form.Dispose();
+        Standard.company = OemCompany.PtcTstA;
+        try
+        {
+            Open();
+            SelectStandIn();
+            Panel panel = FormMain_PtcTstA.GFrmMain_PtcTstA.pnlMain;
+            Assert.Same(form, panel.Parent);
+            TextBox command = panel.Controls.OfType<TextBox>().First(), replies = panel.Controls.OfType<TextBox>().Last();
+            Button send = panel.Controls.OfType<Button>().First();
+            command.Text = "10 04 01";
+            send.PerformClick();
+            Assert.Equal("> 10 04 01\r\n< 12\r\n", replies.Text);
+            command.Text = "zz";
+            send.PerformClick();
+            Assert.NotEqual("> 10 04 01\r\n< 12\r\n", replies.Text);
+            Assert.Equal("\x10\x04\x01", Log("\x10\x04\x01"));
+        }
+        finally { Standard.company = OemCompany.BRITETO; }
     }
 }

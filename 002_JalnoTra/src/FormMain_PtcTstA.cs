@@ -1,21 +1,25 @@
+using System;
 using System.Windows.Forms;
+using BRITETO.ControlsInfo.Res;
 using BRITETO.Printer;
+using BRITETO.Utility;
 
 namespace JalnoTra
 {
     /// <summary>
-    /// Main panel of the protocol-test edition (OemCompany.PtcTstA); the main window takes over
-    /// pnlMain. The edition's own content is not part of this program, so the panel is empty.
-    /// The HYD_DZX__118 edition hands it the printer without creating it first, so the instance
-    /// is made on first use.
+    /// Main panel of the protocol-test edition (OemCompany.PtcTstA): the commands test of
+    /// FormCommands (a hex command typed is sent to the printer and its reply shown), whose
+    /// controls pnlMain holds and the main window takes over. The main window's printer list moves
+    /// onto the panel below them (EditionPanel), and the printer selected there is the one the
+    /// commands go to. The HYD_DZX__118 edition hands it its printer with SetPrinter without
+    /// creating it first, so the instance is made on first use.
     /// </summary>
-    public class FormMain_PtcTstA : Form
+    public class FormMain_PtcTstA : FormCommands
     {
         private static FormMain_PtcTstA M_GFrmMain_PtcTstA = null;
         public static bool GCreateIs_OfFrmMain_PtcTstA = false;
 
         public Panel pnlMain = new Panel();
-        private BasePrinter M_BritetoObj = null;
 
         public static FormMain_PtcTstA GFrmMain_PtcTstA
         {
@@ -37,12 +41,26 @@ namespace JalnoTra
 
         public FormMain_PtcTstA()
         {
+            Control[] tmpvCtls = new Control[Controls.Count];
+            Controls.CopyTo(tmpvCtls, 0);
+            pnlMain.Controls.AddRange(tmpvCtls);
             Controls.Add(pnlMain);
+            EditionPanel.HostPrinterList(this, pnlMain, PrinterListChanged);
         }
 
-        public void SetPrinter(BasePrinter tmpfPrint)
+        /// <summary>
+        /// The printer selected in the list; none when no printer is selected.
+        /// </summary>
+        private void PrinterListChanged(object sender, EventArgs e)
         {
-            M_BritetoObj = tmpfPrint;
+            ucPrinterListWithConfigure tmpvList = (ucPrinterListWithConfigure)sender;
+            BasePrinter tmpvPrinter = null;
+            if (tmpvList.SelectedPrinter())
+            {
+                tmpvPrinter = PrinterUtility.CreatePrinterObject(tmpvList.GetCurrentPrinterType());
+                tmpvPrinter.SetPortsettings(tmpvList.GetCurrentPortSettings());
+            }
+            SetPrinter(tmpvPrinter);
         }
     }
 }
