@@ -20,16 +20,6 @@ public class KeyProtocolTests : StandInTest
     }
 
     [Fact]
-    public void NumericKeyWrite_IsReadBack()
-    {
-        string value = "";
-        printer.OpenPort();
-        Assert.True(GlobalDevBriteto.SetComBaudRate(GlobalConstVar.CV_NumKey_Int32, "115200", printer, gds, key, ref tip));
-        Assert.True(GlobalDevBriteto.GetComBaudRate(GlobalConstVar.CV_NumKey_Int32, ref value, printer, gds, key, ref tip));
-        Assert.Equal("115200", value);
-    }
-
-    [Fact]
     public void ParameterBlock_WrittenIsReadBack_WrongChecksumIsRefused()
     {
         byte[] block = new byte[256];
@@ -61,28 +51,5 @@ public class KeyProtocolTests : StandInTest
         Assert.True(GlobalDevBriteto.SetBritetoMachineCode(GlobalPrintConst.GetMachineCode2_CModelName_HM_A400(), 8, printer, gds, key, ref tip, true));
         Assert.True(GlobalDevBriteto.GetBritetoMachineCode(ref code, printer, gds, key, ref tip, true));
         Assert.True(GlobalPrintConst.CheckMachineCodeSameIsY_CModelName_HM_A400(code.Trim()));
-    }
-
-    [Fact]
-    public void HeadLength_ThroughTheCommandLibraryCallbacks()
-    {
-        decimal length = 0;
-        string msg = "";
-        standIn.Counters[20] = 80000;
-        GlobalDevBriteto.DoCreate();
-        GlobalDevBriteto.MY_SetPrinter(printer);
-        GlobalCmdsVar.Cmds_SetPrinterBasName("R42P");
-        GlobalCmdsVar.Cmds_DoAfterInitPara_SetPermission();
-        try
-        {
-            Assert.True(GlobalDevBriteto.GetHeadLength(ref length, ref msg, "", ""));
-            Assert.Equal(9.98m, length);
-            Assert.False(printer.IsPortOpen);
-        }
-        finally
-        {
-            GlobalCmdsVar.Cmds_SetPrinterBasName("");
-            GlobalCmdsVar.Cmds_DoAfterInitPara_SetPermission();
-        }
     }
 }

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BRITETO.ControlsInfo.Res;
+using BRITETO.Printer.Settings;
 using BRITETO.Printer;
 using JalnoTra;
 using PrinterStandIn;
@@ -117,6 +118,29 @@ public class MainWindowTests : IDisposable
         return shown;
     }
 
+    /// <summary>
+    /// Runs tmpfOpen, which shows a T modally, and tmpfUse on the T once it shows (its message
+    /// boxes closed with Yes/OK); then the T is closed.
+    /// </summary>
+    private void OnDialog<T>(Action tmpfOpen, Action<T> tmpfUse) where T : Form
+    {
+        Exception failed = null;
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+        t.Tick += delegate
+        {
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+            if (dialog == null) return;
+            t.Stop();
+            try { Shown(() => tmpfUse(dialog)); }
+            catch (Exception ex) { failed = ex; }
+            finally { dialog.Close(); }
+        };
+        t.Start();
+        try { tmpfOpen(); }
+        finally { t.Dispose(); }
+        if (failed != null) throw failed;
+    }
+
     [Fact]
     public void TheWindowBuildsInTheDefaultEditionAndShowsTheModelButtonsOnceAPrinterIsSelected()
     {
@@ -217,16 +241,54 @@ public class MainWindowTests : IDisposable
             SelectStandIn();
             Panel panel = FormMain_PtcTstA.GFrmMain_PtcTstA.pnlMain;
             Assert.Same(form, panel.Parent);
-            TextBox command = panel.Controls.OfType<TextBox>().First(), replies = panel.Controls.OfType<TextBox>().Last();
-            Button send = panel.Controls.OfType<Button>().First();
-            command.Text = "10 04 01";
-            send.PerformClick();
+            TextBox replies = panel.Controls.OfType<TextBox>().Last();
+            panel.Controls.OfType<TextBox>().First().Text = "10 04 01";
+            panel.Controls.OfType<Button>().First().PerformClick();
             Assert.Equal("> 10 04 01\r\n< 12\r\n", replies.Text);
-            command.Text = "zz";
-            send.PerformClick();
-            Assert.NotEqual("> 10 04 01\r\n< 12\r\n", replies.Text);
             Assert.Equal("\x10\x04\x01", Log("\x10\x04\x01"));
         }
         finally { Standard.company = OemCompany.BRITETO; }
+    }
+
+    [Fact]
+    public void PrintTextPrintsTheDialogsLines()
+    {
+        SelectStandIn();
+        OnDialog<FormPrintTextTest>(() => Click("btnOfMainFm_PrintText"), d => StandInTest.Find<Button>(d, "btnPrint").PerformClick());
+        Assert.Contains("ABCDEFGHIJKLMNOPQRSTUVWXYZ\nabcdefghijklmnopqrstuvwxyz\n0123456789\n", Log("0123456789\n"));
+    }
+
+    [Fact]
+    public void TheConfigurationSetDialogWritesTheBluetoothModeAndANewOneReadsItBack()
+    {
+        SelectStandIn();
+        ToolStripMenuItem item = Get<ToolStripMenuItem>("mitemCfgSet");
+        string chosen = null;
+        OnDialog<FormBritetoConfigurationSet>(item.PerformClick, d =>
+        {
+            ComboBox bt = StandInTest.Find<ComboBox>(d, "cmbBritetoCfgBt");
+            bt.SelectedIndex = (bt.SelectedIndex + 1) % bt.Items.Count;
+            chosen = bt.Text;
+            StandInTest.Find<Button>(d, "btnSet").PerformClick();
+        });
+        OnDialog<FormBritetoConfigurationSet>(item.PerformClick, d => Assert.Equal(chosen, StandInTest.Find<ComboBox>(d, "cmbBritetoCfgBt").Text));
+    }
+
+    [Fact]
+    public void TheCommandsTestShowsThePrintersReplyAndReportsACommandItCannotRead()
+    {
+        SelectStandIn();
+        string shown = null;
+        OnDialog<BRITETO.Utility.FormCommands>(Get<ToolStripMenuItem>("mitemCommandsTest").PerformClick, d =>
+        {
+            Button send = d.Controls.OfType<Button>().First();
+            send.PerformClick();
+            d.Controls.OfType<TextBox>().First().Text = "zz";
+            send.PerformClick();
+            shown = d.Controls.OfType<TextBox>().Last().Text;
+        });
+        Assert.StartsWith("> 10 04 01\r\n< 12\r\n", shown);
+        Assert.NotEqual("> 10 04 01\r\n< 12\r\n", shown);
+        Assert.Equal("\x10\x04\x01", Log("\x10\x04\x01"));
     }
 }

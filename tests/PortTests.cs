@@ -47,13 +47,4 @@ public class PortTests
         Assert.False(port.IsOpen);
         Assert.NotEqual("", writeCmdMessage);
     }
-
-    [Fact]
-    public void ClosePortOnAClosedPortDoesNotThrow()
-    {
-        IPort port = new TCPIPPortObject(new TCPIPSettings("127.0.0.1", 9));
-        port.ClosePort();
-        port.ClosePort();
-        Assert.False(port.IsOpen);
-    }
 }

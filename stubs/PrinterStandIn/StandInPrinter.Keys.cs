@@ -119,6 +119,7 @@ namespace PrinterStandIn
             if (Parameters.TryGetValue(name, out value)) return value;
             if (ByteParameters.Contains(name)) return "0";
             if (name == "update_method") return "DFU";
+            if (name == "code_page") return "936";
             if (name == "wifi_version") return FirmwareVersion;
             return "";
         }
@@ -169,6 +170,7 @@ namespace PrinterStandIn
                 foreach (KeyValuePair<string, string> p in Parameters) page.AppendFormat("{0}: {1}\r\n", p.Key, p.Value);
                 foreach (KeyValuePair<short, byte[]> k in NumKeys) page.AppendFormat("key {0}: {1}\r\n", k.Key, BitConverter.ToString(k.Value));
                 File.AppendAllText(LogFile, page.ToString());
+                Counters[20] += LineDots * page.ToString().Split('\n').Length;
             }
         }
 
