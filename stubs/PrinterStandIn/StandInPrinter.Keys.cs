@@ -169,8 +169,9 @@ namespace PrinterStandIn
                 StringBuilder page = new StringBuilder("\r\n[configuration page]\r\nmodel: " + ModelName + "\r\nprotocol: " + Protocol + "\r\n");
                 foreach (KeyValuePair<string, string> p in Parameters) page.AppendFormat("{0}: {1}\r\n", p.Key, p.Value);
                 foreach (KeyValuePair<short, byte[]> k in NumKeys) page.AppendFormat("key {0}: {1}\r\n", k.Key, BitConverter.ToString(k.Value));
-                File.AppendAllText(LogFile, page.ToString());
-                Counters[20] += LineDots * page.ToString().Split('\n').Length;
+                string text = page.ToString();
+                File.AppendAllText(LogFile, text);
+                Counters[20] += LineDots * text.Split('\n').Length;
             }
         }
 
