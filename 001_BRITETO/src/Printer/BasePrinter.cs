@@ -918,9 +918,13 @@ namespace BRITETO.Printer
 
                         } while (!ftpIsTransEnd && tryCount++ < 3 && !CancelCommunication);
 
-                        // A packet still rejected after 4 tries raises no error. The loop goes on
-                        // to the next packet, and only the last packet's result reaches the return
-                        // value.
+                        // A packet still rejected after 4 tries stops the whole download. No later
+                        // packet is sent.
+                        if (!ftpIsTransEnd && !CancelCommunication)
+                        {
+                            throw new ExceptionData(ResourceMine.DownloadFontConnectError, ExceptionAction.All);
+                        }
+
                         if (ftpIsTransEnd)
                         {
                             currentDownloadSize += currentPacketLength;
