@@ -32,15 +32,18 @@ public class UdstTests : StandInTest
             start.PerformClick();
             Assert.Equal("停止", start.Text);
 
-            // One timer read takes its 255 bytes; the counted read after the stop gets the rest.
+            // A timer read takes as many bytes as the read length box asks for and logs the count;
+            // the counted read after the stop gets the rest.
+            Find<TextBox>(form, "txtUdstReadLen").Text = "200";
             typeof(FormUpDataSpeedDoTest).GetMethod("tmUdstStart_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
             Assert.Equal("300", standIn.Parameters["queue_print"]);
+            Assert.Contains("读到字节数:200 ", Find<RichTextBox>(form, "rtxtUdstInfo").Text);
             start.PerformClick();
             Assert.Equal("开始", start.Text);
             Find<TextBox>(form, "txtUdstReadNum").Text = "1";
             Find<Button>(form, "btnUdstBStart").PerformClick();
             string info = Find<RichTextBox>(form, "rtxtUdstInfo").Text;
-            Assert.Contains("第1次,读到字节数:45 ", info);
+            Assert.Contains("第1次,读到字节数:100 ", info);
             Assert.Contains("执行结束", info);
             Assert.True(printer.IsPortOpen);
         }

@@ -401,8 +401,12 @@ namespace BRITETO.Printer
                         }
 
                         int tmpvReadNum;
-                        byte[] tmpfReadBArr = new byte[255];
+                        int tmpvReadLen;
+                        if (!int.TryParse(txtUdstReadLen.Text, out tmpvReadLen)) tmpvReadLen = 255;
+                        if (tmpvReadLen < 1) tmpvReadLen = 1;
+                        byte[] tmpfReadBArr = new byte[tmpvReadLen];
                         tmpvReadNum = tmpfBritetoObj.ReadData(ref tmpfReadBArr, 0, tmpfReadBArr.Length);
+                        rtxtUdstInfo_AddALine(GetLangStr1("读到字节数:") + tmpvReadNum.ToString());
                     }
                     finally
                     {
@@ -513,9 +517,10 @@ namespace BRITETO.Printer
                         tmpfReadBArr = new byte[tmpfReadBALen];
 
 
-                        // The loop has no condition. It leaves only through the break when "read
-                        // forever" is unchecked and i reaches the count. With the box checked,
-                        // this loop has no exit of its own.
+                        // The loop has no condition. It leaves through the break when "read
+                        // forever" is unchecked and i reaches the count. Pending window messages are
+                        // handled after each read, so unchecking the box during a run ends it, and
+                        // closing or hiding the log ends it as well.
                         for (int i = 0; ; i++)
                         {
                             tmpvDisStr = "";
@@ -546,6 +551,9 @@ namespace BRITETO.Printer
 
                             rtxtUdstInfo_AddALine(tmpvDisStr);
                             rtxtUdstInfo.Refresh();
+                            Application.DoEvents();
+                            if (rtxtUdstInfo.IsDisposed || !rtxtUdstInfo.Visible) break;
+                            tmpvIsForeverY = chkUdstReadForever.Checked;
                         }
                     }
                     finally
