@@ -8,7 +8,7 @@ namespace BRITETO.Printer
     {
         #region 12 62 参数块的位置
         public readonly int M_Pos_BtName = 1;            // 16 bytes
-        public readonly int M_Pos_BtPwd = 17;            // 6 bytes
+        public readonly int M_Pos_BtPwd = 17;            // 4 bytes, then 2 unused
         public readonly int M_Pos_BtSimplePairing = 23;
         public readonly int M_Pos_Codepage = 24;
         public readonly int M_Pos_InternatCharSet = 25;

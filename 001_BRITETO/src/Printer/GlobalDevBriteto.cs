@@ -4479,7 +4479,7 @@ namespace BRITETO.Printer
             bool tmpf_IsProgramType, string tmpfBtPwd)
         {
             byte[] arrayBtPwd = Encoding.Default.GetBytes(tmpfBtPwd);
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 4; i++)
             {
                 if (i < arrayBtPwd.Length)
                     tmpf_dataReceived[tmpf_DevData.M_Pos_BtPwd + i] = (byte)arrayBtPwd[i];
@@ -4673,7 +4673,7 @@ namespace BRITETO.Printer
                 byte[] receiveBuf = new byte[10];
                 int tmpvBufLen = tmpfPriObj.ReadDataUtilEOF(receiveBuf, 0, (byte)0, receiveBuf.Length);
 
-                string tmpvStr = System.Text.Encoding.Default.GetString(receiveBuf, 0, receiveBuf[receiveBuf.Length - 1] == 0 ? tmpvBufLen - 1 : tmpvBufLen);
+                string tmpvStr = tmpvBufLen > 0 ? System.Text.Encoding.Default.GetString(receiveBuf, 0, receiveBuf[receiveBuf.Length - 1] == 0 ? tmpvBufLen - 1 : tmpvBufLen) : "";
 
                 if (tmpvStr == GlobalConstVar.CProtocolStr_Tsc || tmpvStr == GlobalConstVar.CProtocolStr_Tspl)
                 {
