@@ -751,7 +751,7 @@ namespace BRITETO.PrinterSetting
 					// Firmware from 2.0.26 writes fetch_sns. Older firmware writes fetch_sns_err
 					// instead.
 					if(TakePaper_OK)pg.SetVal(PrinterGDS.PARA_fetch_sns,radioButton6.Checked ? "enable" : "disable");
-					else pg.SetVal(PrinterGDS.PARA_fetch_sns_err,radioButton6.Checked ? "enable" : "diable");
+					else pg.SetVal(PrinterGDS.PARA_fetch_sns_err,radioButton6.Checked ? "enable" : "disable");
 				}
 				else
 				{
