@@ -21,8 +21,11 @@ public class ParameterDialogTests
             Assert.Equal(device.NumKeys[Command_Key.PARA_print_speed][0].ToString(), StandInTest.Find<ComboBox>(form, "cmbPrintSpeed").Text);
             StandInTest.Find<ComboBox>(form, "cmbPrintDensity").SelectedItem = "12";
             StandInTest.Find<ComboBox>(form, "cmbPrintSpeed").SelectedItem = "5";
+            // A combo with nothing selected writes nothing, so the printer keeps its baud rate.
+            StandInTest.Find<ComboBox>(form, "cmbBaudRate").SelectedIndex = -1;
             StandInTest.Dismissing(StandInTest.Find<Button>(form, "btnWrite").PerformClick);
             Assert.Equal(12, device.NumKeys[Command_Key.PARA_print_density][0]);
+            Assert.Equal(1, device.NumKeys[Command_Key.PARA_uart_baudrate][0]);
 
             FormSetting_R42P again = new FormSetting_R42P(printer);
             StandInTest.Dismissing(again.Show);

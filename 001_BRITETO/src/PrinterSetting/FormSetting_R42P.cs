@@ -664,21 +664,21 @@ namespace BRITETO.PrinterSetting
                     tmpfHasCheck = kicd.DevReadSetKeyRes(Command_Key.PARA_arabic_print_mode, tmpfIsOk, ref tmpfSKRState);
                 }
 
-                // An unselected combo has index -1, which this unchecked cast turns into 255.
-                kicd.SetVal(tmpfArea, Command_Key.PARA_uart_baudrate, (byte)cmbBaudRate.SelectedIndex);
-                if (tmpfHasRead)
+                // An unselected combo has index -1, so nothing is written for it.
+                if (cmbBaudRate.SelectedIndex >= 0) kicd.SetVal(tmpfArea, Command_Key.PARA_uart_baudrate, (byte)cmbBaudRate.SelectedIndex);
+                if (tmpfHasRead && cmbBaudRate.SelectedIndex >= 0)
                 {
                     tmpfHasCheck = kicd.DevReadSetKeyRes(Command_Key.PARA_arabic_print_mode, tmpfIsOk, ref tmpfSKRState);
                 }
 
-                kicd.SetVal(tmpfArea, Command_Key.PARA_buzzer_volum, (byte)cmbBuzzerFrequency.SelectedIndex);
-                if (tmpfHasRead)
+                if (cmbBuzzerFrequency.SelectedIndex >= 0) kicd.SetVal(tmpfArea, Command_Key.PARA_buzzer_volum, (byte)cmbBuzzerFrequency.SelectedIndex);
+                if (tmpfHasRead && cmbBuzzerFrequency.SelectedIndex >= 0)
                 {
                     tmpfHasCheck = kicd.DevReadSetKeyRes(Command_Key.PARA_arabic_print_mode, tmpfIsOk, ref tmpfSKRState);
                 }
 
-                kicd.SetVal(tmpfArea, Command_Key.PARA_back_light, (byte)cmbBackLight.SelectedIndex);
-                if (tmpfHasRead)
+                if (cmbBackLight.SelectedIndex >= 0) kicd.SetVal(tmpfArea, Command_Key.PARA_back_light, (byte)cmbBackLight.SelectedIndex);
+                if (tmpfHasRead && cmbBackLight.SelectedIndex >= 0)
                 {
                     tmpfHasCheck = kicd.DevReadSetKeyRes(Command_Key.PARA_arabic_print_mode, tmpfIsOk, ref tmpfSKRState);
                 }
