@@ -225,14 +225,14 @@ namespace JalnoTra
     private void DataReceivedAction(byte[] data)
     {
       byte[] data2 = new byte[16];
-      // A 16-byte read is always made first, and its count sizes the copy below when the event
-      // arrives with no data; the second read at the next step is not counted.
-      int revLength = this.currentPort.ReadData(data2, 0, 16);
+      // A 16-byte read is made only when the event arrives with no data, and its count sizes the
+      // copy below.
+      int revLength = 0;
       // An empty or null payload is replaced by the bytes read here, so the buffer below always
       // receives an array, possibly of length zero.
       if (data == null || data.Length == 0)
       {
-        this.currentPort.ReadData(data2, 0, 16);
+        revLength = this.currentPort.ReadData(data2, 0, 16);
         data = new byte[revLength];
         for (int i = 0; i < revLength; i++)
         {
