@@ -323,8 +323,8 @@ namespace JalnoTra
                 if (printer != null)
                 {
                     printer.ReadOldData();
+                    GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
                 }
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
                 #endregion
 
                 #region
@@ -709,8 +709,11 @@ namespace JalnoTra
             {
                 // This runs on every exit from the try block, including the early returns and
                 // handled errors.
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
-                printer.ClosePort();
+                if (printer != null)
+                {
+                    GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
+                    printer.ClosePort();
+                }
             }
         }
 
@@ -743,7 +746,7 @@ namespace JalnoTra
 
             if (_IsDALNERIX)
             {
-                string path = run.GetValue("HPRTYDYZSServer").ToString();
+                string path = Convert.ToString(run.GetValue("HPRTYDYZSServer"));
                 // Nothing is started when the registered file no longer exists.
                 if (System.IO.File.Exists(path))
                 {
@@ -755,7 +758,7 @@ namespace JalnoTra
             }
             if (_IsKM)
             {
-                string path = run.GetValue("KMCustomerServer").ToString();
+                string path = Convert.ToString(run.GetValue("KMCustomerServer"));
                 if (System.IO.File.Exists(path))
                 {
                     path = System.IO.Path.GetDirectoryName(path) + "\\";
