@@ -34,7 +34,7 @@ namespace BRITETO.Printer
         #region 本版本全部机型
         /// <summary>
         /// Every model of the current edition's printer list, read when asked so that it follows
-        /// Standard.company. The lists below that enable or show a job's control hold it.
+        /// Standard.company. The lists below that enable or show a feature's control hold it.
         /// </summary>
         private static string PrtsOfEdition
         {
