@@ -88,8 +88,8 @@ namespace BRITETO.Printer
         public static string IsbtnChangeTO => PrtsOfEdition;
         public static string IsbtnDLDefaultPrint => PrtsOfEdition;
         public static string IsbtnDLEV => PrtsOfEdition;
-        // Also the firmware update's first variant list (FormGDL, not in the first commit), so
-        // it holds no model: models take their own variants, the rest the default (type 013).
+        // Also the firmware update's first variant list (FormGDL). It holds no model, so models
+        // take their own variants and the rest the default (type 013).
         public const string IsbtnGeneralDL = "";
         public static string IsbtnSetTPBT => PrtsOfEdition;
         public static string IsbtnSetArabic => PrtsOfEdition;
