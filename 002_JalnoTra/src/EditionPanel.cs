@@ -48,5 +48,17 @@ namespace JalnoTra
                 }
             };
         }
+
+        /// <summary>
+        /// A printer object for the printer selected in the list, with its port settings; null when
+        /// none is selected.
+        /// </summary>
+        public static BasePrinter SelectedPrinter(ucPrinterListWithConfigure tmpfList)
+        {
+            if (!tmpfList.SelectedPrinter()) return null;
+            BasePrinter tmpvPrinter = PrinterUtility.CreatePrinterObject(tmpfList.GetCurrentPrinterType());
+            tmpvPrinter.SetPortsettings(tmpfList.GetCurrentPortSettings());
+            return tmpvPrinter;
+        }
     }
 }

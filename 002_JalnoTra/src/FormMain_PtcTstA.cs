@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BRITETO.ControlsInfo.Res;
-using BRITETO.Printer;
 using BRITETO.Utility;
 
 namespace JalnoTra
@@ -53,14 +52,7 @@ namespace JalnoTra
         /// </summary>
         private void PrinterListChanged(object sender, EventArgs e)
         {
-            ucPrinterListWithConfigure tmpvList = (ucPrinterListWithConfigure)sender;
-            BasePrinter tmpvPrinter = null;
-            if (tmpvList.SelectedPrinter())
-            {
-                tmpvPrinter = PrinterUtility.CreatePrinterObject(tmpvList.GetCurrentPrinterType());
-                tmpvPrinter.SetPortsettings(tmpvList.GetCurrentPortSettings());
-            }
-            SetPrinter(tmpvPrinter);
+            SetPrinter(EditionPanel.SelectedPrinter((ucPrinterListWithConfigure)sender));
         }
     }
 }

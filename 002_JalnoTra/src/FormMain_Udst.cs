@@ -52,12 +52,10 @@ namespace JalnoTra
             if (M_PrinterOfList != null)
             {
                 M_PrinterOfList.ClosePort();
-                M_PrinterOfList = null;
             }
-            if (tmpfList.SelectedPrinter())
+            M_PrinterOfList = EditionPanel.SelectedPrinter(tmpfList);
+            if (M_PrinterOfList != null)
             {
-                M_PrinterOfList = PrinterUtility.CreatePrinterObject(tmpfList.GetCurrentPrinterType());
-                M_PrinterOfList.SetPortsettings(tmpfList.GetCurrentPortSettings());
                 M_PrinterOfList.OpenPort(true);
             }
             SetPrinter(M_PrinterOfList);
