@@ -171,7 +171,7 @@ namespace PrinterStandIn
                 foreach (KeyValuePair<short, byte[]> k in NumKeys) page.AppendFormat("key {0}: {1}\r\n", k.Key, BitConverter.ToString(k.Value));
                 string text = page.ToString();
                 File.AppendAllText(LogFile, text);
-                Counters[20] += LineDots * text.Split('\n').Length;
+                Counters[20] += LineDots * (text.Split('\n').Length - 1);
             }
         }
 
