@@ -37,6 +37,12 @@ public class DownloadTests : StandInTest
         Assert.True(counted > 1);
         Assert.Equal(counted, packets);
         Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
+
+        // The BIN transfer stops with an error and the port closed when the printer gives no body size.
+        standIn.BodySize = 0;
+        Assert.False(printer.Update_Bin(file));
+        Assert.Equal(DownloadNoticeEventType.Error, last);
+        Assert.False(printer.IsPortOpen);
     }
 
     [Fact]

@@ -203,8 +203,7 @@ namespace BRITETO.Printer
             }
 
             // If the reopen loops never succeeded, this tries once more so the failure gets a
-            // reportable error. On success the port is closed again, and the packet writes below
-            // run on whatever state the port is left in.
+            // reportable error. On success the port stays open for the packet writes below.
             if (!currentPort.IsOpen)
             {
                 yResult = 0;
@@ -223,7 +222,6 @@ namespace BRITETO.Printer
                     FireDownloadEvent(noticeArgument);
                     return false;
                 }
-                if (currentPort.IsOpen) currentPort.ClosePort();
             }
 
             //**************************************
@@ -263,6 +261,17 @@ namespace BRITETO.Printer
             // The chunk size is read again because it decides both the packet count and every
             // payload length below.
             BodySize = GetBodySize(true);
+            // A body size of 0 from the printer aborts the update, with the port closed as at
+            // the other exits. Without this check the packet count below would divide by zero.
+            if (BodySize == 0)
+            {
+                currentPort.ClosePort();
+                noticeArgument.EventType = DownloadNoticeEventType.Error;
+                noticeArgument.ErrorMessage = BRITETO.Printer.PrinterConfigure.ResourceMine.ReadDataNotSucess;
+                noticeArgument.OccuredException = null;
+                FireDownloadEvent(noticeArgument);
+                return false;
+            }
             using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 // The packet count is the file length divided by the chunk size, rounded up. For

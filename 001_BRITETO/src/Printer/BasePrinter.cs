@@ -375,9 +375,9 @@ namespace BRITETO.Printer
                                     else if (GlobalConst.PPTII_ADownloadFontsDelay.Contains("," + modelName + ",") && i == 0)
                                     {
                                         t_StartDateTime = DateTime.Now;
-                                        // Loops until more than 14 seconds have passed. It keeps
-                                        // firing OtherInfo events with the elapsed time, then
-                                        // clears the shared text so it does not linger.
+                                        // Loops until more than 14 seconds have passed. Once a
+                                        // second it fires an OtherInfo event with the elapsed
+                                        // time, then clears the shared text so it does not linger.
                                         while (true)
                                         {
                                             try
@@ -400,6 +400,7 @@ namespace BRITETO.Printer
                                             {
                                                 break;
                                             }
+                                            Thread.Sleep(1000);
                                         }
                                     }
 
@@ -913,7 +914,7 @@ namespace BRITETO.Printer
                             if (!ftpIsTransEnd)
                             {
                                 byte[] temp_1 = new byte[255];
-                                int retVal = currentPort.ReadData(temp_1, 0, temp_1.Length);
+                                ReadDataS(ref temp_1, 0, temp_1.Length);
                             }
 
                         } while (!ftpIsTransEnd && tryCount++ < 3 && !CancelCommunication);
