@@ -205,6 +205,8 @@ public class MainWindowTests : IDisposable
     public void AClickWithoutASelectedPrinterOnlyAsksForOne()
     {
         Assert.Equal(new[] { Get<string>("choicePrinter") }, Click("btnMB2_btnPrinterTest"));
+        // Firmware update reports its error instead of dropping it.
+        Assert.Single(Click("btnFWUpdate"));
         Assert.Equal(0, new FileInfo(log).Length);
     }
 
@@ -238,8 +240,9 @@ public class MainWindowTests : IDisposable
         try
         {
             Open();
-            SelectStandIn();
             Panel panel = FormMain_PtcTstA.GFrmMain_PtcTstA.pnlMain;
+            Assert.False(panel.Controls.OfType<Button>().First().Enabled);
+            SelectStandIn();
             Assert.Same(form, panel.Parent);
             TextBox replies = panel.Controls.OfType<TextBox>().Last();
             panel.Controls.OfType<TextBox>().First().Text = "10 04 01";

@@ -81,16 +81,19 @@ namespace JalnoTra
             }
         }
         /// <summary>
-        /// The flag is ignored. Any open port on a non-null printer is closed.
+        /// Closes an open port on a non-null printer, only when the flag is set.
         /// </summary>
         public static void Action_Do_Stop(bool tmpf_ToOpenPort
                                                             , BasePrinter tmpf_printer
                                                             )
         {
+            if (tmpf_ToOpenPort)
+            {
                 if (tmpf_printer != null)
                 {
                     if (tmpf_printer.IsPortOpen) { tmpf_printer.ClosePort(); }
                 }
+            }
         }
 
 
@@ -329,7 +332,7 @@ namespace JalnoTra
                     }
                 }
                 // When the printer is not GDS and its protocol is neither 0 nor 1, nothing is sent
-                // here, yet the messages below still appear.
+                // here, and the messages below do not appear.
                 if (tmpB == false)
                 {
                     if (tmpf_IsGDS)
@@ -377,9 +380,13 @@ namespace JalnoTra
                         data = new byte[] { 0x1B, 0x21, 0x52 };
                         tmpf_printer.WriteData(data, data.Length);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
 
-                // Runs after every path, including one that sent nothing. Models on the restart
+                // Runs after every path that sent the reset. Models on the restart
                 // list are reset and the user is told to wait. Names on the no-message list get no
                 // confirmation.
                 if (GlobalConst.FactoryRestart.Contains(tmpf_PrinterName))

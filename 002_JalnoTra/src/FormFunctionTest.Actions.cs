@@ -1168,7 +1168,7 @@ namespace JalnoTra
 
                         if (GlobalConst.StarProtocol.Contains(strPrinterName))
                         {
-                            if (iIWhichProtocol_BACK_FOR_DOWNLOADIMAGE == 1)
+                            if (iIWhichProtocol_BACK_FOR_DOWNLOADIMAGE == BasePrinter.ESC_PROTOCOL)
                             {
                                 if (printer.IsPortOpen)
                                     printer.OpenPort();

@@ -688,7 +688,8 @@ namespace JalnoTra
             {
                 // What happens on an error depends on the model. DFU_YModemUSB models get the
                 // exception message, and TP_Serial models get FormDFU with bSendCMD off as a
-                // second path. For any other model the error is dropped without notice.
+                // second path. For any other model the error is reported as the window's other
+                // actions report theirs.
                 if (GlobalConst.DFU_YModemUSB.Contains(strPrinterName))
                 {
                     MessageBox.Show(ex.Message);
@@ -703,6 +704,10 @@ namespace JalnoTra
                     mf.bSendCMD = false;
                     mf.ShowDialog();
 
+                }
+                else
+                {
+                    CurrentProvider.ExceptionHandler.ProcessException(this, ex);
                 }
             }
             finally

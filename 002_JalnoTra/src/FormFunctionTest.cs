@@ -688,9 +688,7 @@ namespace JalnoTra
                 // true and the code outputs empty.
                 if (GlobalCmnVar.ContainsBritetoName(GlobalDalnerixVar.PrinterBasName, GlobalConst.FTN_BritetoMachineCode_ToDoGet__01_IsY))
                 {
-                    // The read goes through the form's printer field, not through tmpfBritetoObj, so
-                    // the object whose port was opened above may not be the one being queried.
-                    tmpReCmdResSuccIsY = GlobalDevBriteto.GetBritetoMachineCode(ref tmpMachineCodeStr, printer, null, null, ref tmpCommand_ResolvedInfo, tmpCommand_ResolvedInfoIsY);
+                    tmpReCmdResSuccIsY = GlobalDevBriteto.GetBritetoMachineCode(ref tmpMachineCodeStr, tmpfBritetoObj, null, null, ref tmpCommand_ResolvedInfo, tmpCommand_ResolvedInfoIsY);
                     if (tmpReCmdResSuccIsY == true)
                     {
                         tmpMachineCodeStr = tmpMachineCodeStr.Trim();

@@ -23,6 +23,7 @@ namespace BRITETO.Utility
             btnSend.SetBounds(320, 10, 88, 28);
             btnSend.Text = BRITETO.Printer.PrinterConfigure.ResourceMine.Send;
             btnSend.Click += btnSend_Click;
+            btnSend.Enabled = false;
             txtRes.SetBounds(12, 46, 396, 172);
             txtRes.Multiline = true;
             txtRes.ReadOnly = true;
@@ -33,6 +34,7 @@ namespace BRITETO.Utility
         public void SetPrinter(BasePrinter tmpfPrinter)
         {
             printer = tmpfPrinter;
+            btnSend.Enabled = printer != null;
         }
 
         private void btnSend_Click(object sender, EventArgs e)
