@@ -94,11 +94,36 @@ public class AdvancedTests
         StandInTest.Run(GlobalPrintConst.PMN_HM_T230, (device, printer) =>
         {
             device.NumKeys[Command_Key.PARA_wifi_sta_ssid] = Encoding.UTF8.GetBytes("Lab");
+            device.NumKeys[Command_Key.PARA_WifiStaWifiAuth] = new byte[] { 2 };
             FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230 form = new FormSetting_Mobile_Wifi_OfAlike_NumKey__HM_T230();
             form.SetPrinter(printer);
             StandInTest.Dismissing(form.Show);
             Click(form, "btnWifiStaWifiNameScan");
-            Assert.Equal(new object[] { "Lab" }, StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiName").Items.Cast<object>().ToArray());
+            ComboBox name = StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiName"), auth = StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiAuth");
+            Assert.Equal(new object[] { "Lab" }, name.Items.Cast<object>().ToArray());
+            string scanned = auth.Text;
+
+            // A name typed rather than picked takes the authentication the scan found for it.
+            name.Items.Clear();
+            name.Text = "";
+            auth.SelectedIndex = -1;
+            name.Text = "Lab";
+            Assert.Equal(scanned, auth.Text);
+            // Get puts the authentication read back into the combo.
+            auth.SelectedIndex = -1;
+            Click(form, "btnGetWifiStaWifiAuth");
+            Assert.Equal(scanned, auth.Text);
+
+            // Station mode with DHCP off and no IP: Set is refused before anything is written.
+            StandInTest.Find<ComboBox>(form, "cmbWifiState").Text = GlobalCmnDalnerixVar.CurrBriteto.GetWifiSwitchTitle_01_On();
+            StandInTest.Find<ComboBox>(form, "cmbWifiMod").SelectedIndex = 0;
+            StandInTest.Find<TextBox>(form, "txtWifiStaWifiPwd").Text = "secret123";
+            StandInTest.Find<ComboBox>(form, "cmbWifiStaWifiDhcp").SelectedIndex = 0;
+            StandInTest.Find<CheckBox>(form, "chkWifiStaWifiIpAddr").Checked = true;
+            StandInTest.Find<TextBox>(form, "txtWifiStaWifiIpAddr").Text = "";
+            name.Text = "Other";
+            Click(form, "btnSet");
+            Assert.Equal("Lab", Encoding.UTF8.GetString(device.NumKeys[Command_Key.PARA_wifi_sta_ssid]).TrimEnd('\0'));
             form.Close();
         });
     }

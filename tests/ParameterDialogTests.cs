@@ -32,6 +32,18 @@ public class ParameterDialogTests
             Assert.Equal("12", StandInTest.Find<ComboBox>(again, "cmbPrintDensity").Text);
             Assert.Equal("5", StandInTest.Find<ComboBox>(again, "cmbPrintSpeed").Text);
             again.Close();
+
+            // In factory mode a cutter offset out of range is refused with one message.
+            GlobalDalnerixVar.IsFactory = true;
+            try
+            {
+                FormSetting_R42P cutter = new FormSetting_R42P(printer);
+                StandInTest.Dismissing(cutter.Show);
+                StandInTest.Find<TextBox>(cutter, "txtCutterDisOffset").Text = "81";
+                Assert.Equal(1, StandInTest.Dismissing(StandInTest.Find<Button>(cutter, "btnWrite").PerformClick));
+                cutter.Close();
+            }
+            finally { GlobalDalnerixVar.IsFactory = false; }
         });
     }
 
@@ -53,6 +65,10 @@ public class ParameterDialogTests
             StandInTest.Dismissing(again.Show);
             Assert.Equal(1, StandInTest.Find<ComboBox>(again, "comboBox1").SelectedIndex);
             Assert.True(StandInTest.Find<RadioButton>(again, "radioButton1").Checked);
+            // With no code page selected, none is written.
+            StandInTest.Find<ComboBox>(again, "comboBox1").SelectedIndex = -1;
+            StandInTest.Dismissing(StandInTest.Find<Button>(again, "btnWrite").PerformClick);
+            Assert.Equal("950", device.Parameters["code_page"]);
             again.Close();
         });
     }

@@ -47,18 +47,21 @@ public abstract class StandInTest : IDisposable
     }
 
     /// <summary>
-    /// Runs the action while every message box it opens is closed as soon as it shows.
+    /// Runs the action while every message box it opens is closed as soon as it shows; returns
+    /// how many were closed.
     /// </summary>
-    public static void Dismissing(Action tmpfAction)
+    public static int Dismissing(Action tmpfAction)
     {
+        int closed = 0;
         Timer t = new Timer { Interval = 100 };
         t.Tick += delegate
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { f.Close(); closed++; }
         };
         t.Start();
         try { tmpfAction(); }
         finally { t.Dispose(); }
+        return closed;
     }
 
     public static T Find<T>(Form tmpfForm, string tmpfName) where T : Control

@@ -666,7 +666,8 @@ namespace BRITETO.PrinterSetting
 					MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SavingSettingOK);
 					return;
 				}
-				if (gpbLorvitec.Enabled)
+				// Nothing is written for the code page while comboBox1 has no selection.
+				if (gpbLorvitec.Enabled && comboBox1.SelectedIndex >= 0)
 				{
 					d1 = new byte[5];
 				// Index 2 sets the lowest bit of the second DIP byte. The 936 and 950 choices
@@ -708,7 +709,7 @@ namespace BRITETO.PrinterSetting
 					System.Threading.Thread.Sleep(30);
 					bR = new byte[2];
 					printer.ReadData(ref bR);
-					// Index 2 cannot reach this branch, so the default "code_page" is only a
+					// Only indexes 0 and 1 reach this branch, so the default "code_page" is only a
 					// fallback.
 					string s1="code_page";
 					switch (comboBox1.SelectedIndex)

@@ -179,6 +179,7 @@ namespace BRITETO.PrinterSetting
             resources.ApplyResources(this.cmbWifiStaWifiName, "cmbWifiStaWifiName");
             this.cmbWifiStaWifiName.Name = "cmbWifiStaWifiName";
             this.cmbWifiStaWifiName.SelectedIndexChanged += new System.EventHandler(this.cmbWifiStaWifiName_SelectedIndexChanged);
+            this.cmbWifiStaWifiName.TextChanged += new System.EventHandler(this.cmbWifiStaWifiName_SelectedIndexChanged);
             this.cmbWifiStaWifiName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbWifiStaWifiName_KeyPress);
             // 
             // lblWifiStaWifiDhcp

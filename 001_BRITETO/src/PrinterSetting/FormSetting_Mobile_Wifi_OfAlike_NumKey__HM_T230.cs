@@ -1063,37 +1063,34 @@ namespace BRITETO.PrinterSetting
 
                         }
                     }
-                    else
+                    if (cmbWifiStaWifiDhcp.SelectedIndex == this.cmbWifiStaWifiDhcp_SelectedIndex_Disable)
                     {
-                        if (cmbWifiStaWifiDhcp.SelectedIndex == this.cmbWifiStaWifiDhcp_SelectedIndex_Disable)
+                        //获取IP地址
+                        //“关联” ==> checkbox, If_toGet
+                        if (this.chkWifiStaWifiIpAddr.Checked)
                         {
-                            //获取IP地址
-                            //“关联” ==> checkbox, If_toGet
-                            if (this.chkWifiStaWifiIpAddr.Checked)
+                            if (M_ToSet_WifiStaWifiIpAddr)
                             {
-                                if (M_ToSet_WifiStaWifiIpAddr)
+                                if (PublicFunction.CheckIP(this.txtWifiStaWifiIpAddr.Text.Trim()) == false)
                                 {
-                                    if (PublicFunction.CheckIP(this.txtWifiStaWifiIpAddr.Text.Trim()) == false)
-                                    {
-                                        return BRITETO.Printer.PrinterConfigure.ResourceMine.InvalidIP;
-                                    }
+                                    return BRITETO.Printer.PrinterConfigure.ResourceMine.InvalidIP;
                                 }
                             }
+                        }
 
-                            //获取默认网关
-                            if (GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_WifiStaWifiDefGateway_GetAndSetIsY)
+                        //获取默认网关
+                        if (GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_WifiStaWifiDefGateway_GetAndSetIsY)
+                        {
+                            if (String.IsNullOrEmpty(this.txtWifiStaWifiDefGateway.Text.Trim()))
                             {
-                                if (String.IsNullOrEmpty(this.txtWifiStaWifiDefGateway.Text.Trim()))
-                                {
-                                    return string.Format(GlobalLangVar.SLang_Pos_00010060_11, GlobalLangVar.SLang_Pos_00010081_12);
-                                }
-                                else if (PublicFunction.CheckIP(this.txtWifiStaWifiDefGateway.Text.Trim()) == false)
-                                {
-                                    return GlobalLangVar.SCmn_ResourceMine_InvalidGateway;
-                                }
+                                return string.Format(GlobalLangVar.SLang_Pos_00010060_11, GlobalLangVar.SLang_Pos_00010081_12);
                             }
-                        }//else if (cmbWifiStaWifiDhcp.SelectedIndex == this.cmbWifiStaWifiDhcp_SelectedIndex_Disable)
-                    }//if (M_ToSet_WifiStaWifiDhcp)
+                            else if (PublicFunction.CheckIP(this.txtWifiStaWifiDefGateway.Text.Trim()) == false)
+                            {
+                                return GlobalLangVar.SCmn_ResourceMine_InvalidGateway;
+                            }
+                        }
+                    }
                 }
                 else if (cmbWifiMod.SelectedIndex == this.cmbWifiMod_SelectedIndex_AP)
                 {
@@ -2100,14 +2097,14 @@ namespace BRITETO.PrinterSetting
             {
                 GlobalCmnVar.ShowDefMsg(strMyTip);
             }
-            // The caption is only shown in a message. The combo is not changed.
+            // The combo is set to the caption read back.
             if (blRetIsY)
             {
                 strValue = strMyValue;
                 strTitle = GlobalCmnDalnerixVar.DictValue2Caption(strValue, this.M_DictWifiStaWifiAuth, ref nValue);
                 if (nValue == 1)
                 {
-                    GlobalCmnVar.ShowDefMsg(strTitle);
+                    GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbWifiStaWifiAuth, strTitle);
                 }
             }
         }
@@ -3865,13 +3862,11 @@ namespace BRITETO.PrinterSetting
             {
                 e.Handled = true;
             }
-
-            // KeyPress runs before the key is applied to Text, so the lookup matches the name as
-            // it stood before this keystroke. Picking from the list goes through
-            // SelectedIndexChanged instead.
-            Act_SetWifiStaWifiAuth_WhenWifiStaWifiNameChange();
         }
 
+        /// <summary>
+        /// Also handles TextChanged, so a typed name is looked up as it stands after the key.
+        /// </summary>
         private void cmbWifiStaWifiName_SelectedIndexChanged(object sender, EventArgs e)
         {
             Act_SetWifiStaWifiAuth_WhenWifiStaWifiNameChange();

@@ -488,8 +488,8 @@ namespace BRITETO.PrinterSetting
         }
 
         /// <summary>
-        /// Returns false on the first bad field. The study-length error goes back through tmpfTip,
-        /// while the cutter error is shown here and tmpfTip stays empty.
+        /// Returns false on the first bad field. The study-length and cutter errors go back
+        /// through tmpfTip; nothing is shown here.
         /// </summary>
         private bool CheckData(ref string tmpfTip)
         {
@@ -540,7 +540,7 @@ namespace BRITETO.PrinterSetting
                         tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{0}", GlobalLangVar.SLang_All_00210106_11);
                         tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{1}", M_CutterDisOffset_Min.ToString());
                         tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{2}", M_CutterDisOffset_Max.ToString());
-                        MessageBox.Show(tmpfMsg);
+                        tmpfTip = tmpfMsg;
                         return false;
                     }
                 }
@@ -550,7 +550,7 @@ namespace BRITETO.PrinterSetting
                     tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{0}", GlobalLangVar.SLang_All_00210106_11);
                     tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{1}", M_CutterDisOffset_Min.ToString());
                     tmpfMsg = GlobalCmnVar.StringFullReplace(tmpfMsg, "{2}", M_CutterDisOffset_Max.ToString());
-                    MessageBox.Show(tmpfMsg);
+                    tmpfTip = tmpfMsg;
                     return false;
                 }
             }
@@ -566,7 +566,7 @@ namespace BRITETO.PrinterSetting
             tmpfIsCheck = CheckData(ref tmpfTip);
             if (tmpfIsCheck == false)
             {
-                // An empty tip means CheckData showed nothing itself, so a generic message is
+                // An empty tip means CheckData gave no error text, so a generic message is
                 // shown with its "[{0}]" placeholder removed.
                 if (String.IsNullOrEmpty(tmpfTip) == true)
                 {
