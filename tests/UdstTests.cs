@@ -59,6 +59,10 @@ public class UdstTests : StandInTest
             start.PerformClick();
             Assert.Equal("开始", start.Text);
             Assert.Equal("100", Find<TextBox>(form, "txtUdstSpNum").Text);
+            Find<TextBox>(form, "txtUdstSpNum").Text = "0";
+            start.PerformClick();
+            Assert.Equal("100", Find<TextBox>(form, "txtUdstSpNum").Text);
+            Assert.Equal("读取次数：", Find<Control>(form, "txtLbl_UdstReadNum").Text);
             Assert.False(printer.IsPortOpen);
         }
     }

@@ -246,6 +246,7 @@ namespace BRITETO.Printer
         public void InitLanguage()
         {
             txtLbl_UdstReadLen.Text = GetLangStr1("读取长度：");
+            txtLbl_UdstReadNum.Text = GetLangStr1("读取次数：");
             chkUdstReadForever.Text = GetLangStr1("一直读取");
             txtLbl_UdstSpNum.Text = GetLangStr1("间隔毫秒数：");
             M_Lang_UdstStart = GetLangStr1("开始");
@@ -284,7 +285,7 @@ namespace BRITETO.Printer
                     txtUdstSpNum.Text = M_UdstSpNum.ToString();
                     tmpvResY = true;//error
                 }
-                M_UdstSpNum = tmpfNum1;
+                if (!tmpvResY) M_UdstSpNum = tmpfNum1;
             }
 
             if (!tmpvResY)

@@ -989,9 +989,7 @@ namespace BRITETO.Printer
                                     }
                                     else
                                     {
-                                        // Integer division runs first. For example 12345 becomes
-                                        // 1234 × 3 = 3702, which is then shown as 37.02.
-                                        tmpLen = tmpLen / 10 * 3;
+                                        tmpLen = tmpLen * 3 / 10;
                                         tmpStr = (tmpLen / 100f).ToString();
                                     }
                                 }
@@ -4293,10 +4291,9 @@ namespace BRITETO.Printer
 
                 int count = tmpfBritetoObj.ReadData(ref tmpBytes);
 
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < count && readLen + i < tmpf_dataReceived.Length; i++)
                 {
-                    // Appends after the bytes already read. Whether this stays within 256 depends
-                    // on the first read having returned fewer bytes.
+                    // Appends after the bytes already read, never past the end of the block.
                     tmpf_dataReceived[readLen + i] = tmpBytes[i];
                 }
             }
@@ -4379,15 +4376,13 @@ namespace BRITETO.Printer
 
             tmpf_DevData.PrintDensity = (tmpf_dataReceived[tmpf_DevData.M_Pos_PrintDensity]).ToString();
 
-            // Both branches set the flag, so ProgramType is always read whatever
-            // tmpf_IsProgramType says.
             if (tmpf_IsProgramType)
             {
                 tmpIsProject = true;
             }
             else
             {
-                tmpIsProject = true;
+                tmpIsProject = false;
             }
 
             if (tmpIsProject)
