@@ -38,7 +38,11 @@ public class DownloadTests : StandInTest
         Assert.Equal(counted, packets);
         Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
 
-        // The BIN transfer stops with an error and the port closed when the printer gives no body size.
+        // The BIN transfer sends the same file; it stops with an error and the port closed when
+        // the printer gives no body size.
+        standIn.Firmware = new byte[0];
+        Assert.True(printer.Update_Bin(file));
+        Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
         standIn.BodySize = 0;
         Assert.False(printer.Update_Bin(file));
         Assert.Equal(DownloadNoticeEventType.Error, last);
