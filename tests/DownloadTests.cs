@@ -43,6 +43,12 @@ public class DownloadTests : StandInTest
         standIn.Firmware = new byte[0];
         Assert.True(printer.Update_Bin(file));
         Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
+        // Acknowledgements slower than a read are waited for, on the middle and the last packets.
+        standIn.Firmware = new byte[0];
+        standIn.AckDelay = 1000;
+        printer.ReadTimeout = 300;
+        Assert.True(printer.Update_Bin(file));
+        Assert.Equal(File.ReadAllBytes(file), standIn.Firmware);
         standIn.BodySize = 0;
         Assert.False(printer.Update_Bin(file));
         Assert.Equal(DownloadNoticeEventType.Error, last);

@@ -205,6 +205,7 @@ public class MainWindowTests : IDisposable
     public void AClickWithoutASelectedPrinterOnlyAsksForOne()
     {
         Assert.Equal(new[] { Get<string>("choicePrinter") }, Click("btnMB2_btnPrinterTest"));
+        Assert.Equal(new[] { Get<string>("choicePrinter") }, Shown(Get<ToolStripMenuItem>("mitemBritetoIoTest").PerformClick));
         // Firmware update reports its error instead of dropping it.
         Assert.Single(Click("btnFWUpdate"));
         Assert.Equal(0, new FileInfo(log).Length);

@@ -4,6 +4,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Threading;
 
 namespace PrinterStandIn
 {
@@ -19,6 +20,11 @@ namespace PrinterStandIn
         /// Font packets acknowledged since the last handshake.
         /// </summary>
         public int FontPackets;
+        /// <summary>
+        /// Milliseconds a firmware "ota" packet waits before its acknowledgement, as a slow
+        /// printer's does.
+        /// </summary>
+        public int AckDelay;
 
         private static readonly byte[][] FontStarts =
         {
@@ -105,6 +111,7 @@ namespace PrinterStandIn
                 if (offset == 0) Firmware = new byte[0];
                 Firmware = Append(Firmware.Length > offset ? Slice(Firmware, (int)offset) : Firmware, buf, off + 29, (int)bodyLen);
             }
+            Thread.Sleep(AckDelay);
             reply.Write(buf, off, 7);
             reply.WriteByte(ok ? (byte)0 : (byte)3);
             return 29 + (int)bodyLen;

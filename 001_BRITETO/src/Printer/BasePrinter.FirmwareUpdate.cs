@@ -484,7 +484,7 @@ namespace BRITETO.Printer
                                             {
                                                 yMM00 = yMM00 + this.currentPort.ReadData(rtBuf2, yNowLen, ySurLen);
                                             }
-                                            catch (System.Exception e1)
+                                            catch (System.Exception e1) when (!(e1 is System.TimeoutException))
                                             {
                                                 yErrMsg = "ERRORID:20210419_141202" + ",Msg:" + e1.Message;
                                                 throw (new Exception(yErrMsg));
@@ -530,7 +530,7 @@ namespace BRITETO.Printer
                                             {
                                                 yMM00 = yMM00 + this.currentPort.ReadData(rtBuf2, yNowLen, ySurLen);
                                             }
-                                            catch (System.Exception e1)
+                                            catch (System.Exception e1) when (!(e1 is System.TimeoutException))
                                             {
                                                 yErrMsg = "ERRORID:20210419_141203" + ",Msg:" + e1.Message;
                                                 throw (new Exception(yErrMsg));
